@@ -11,8 +11,8 @@ public class FacebookScript : MonoBehaviour
     public string App_Store_Link_IOS;
     public string App_Store_Link_Android;
     /// <summary>
-    /// Indexed by the PlayerPrefs key "NumAward", so the order here must match the award numbers
-    /// saved elsewhere; 33 entries, valid indexes 0 to 32.
+    /// Indexed by the award a certificate shows, which PopUpScript passes to ShareAward; 33
+    /// entries, valid indexes 0 to 32.
     /// </summary>
     private string[] kindAwards = { "Word Rocker Detective I", "Word Rocker Detective II", "Word Rocker Detective III", "Word Rocker Detective IV", "Word Rocker Detective V",
                   "Word Rocker Master I", "Word Rocker Master II", "Word Rocker Master III", "Word Rocker Master IV", "Word Rocker Master V", "Letter Lover I", "Letter Lover II", "Letter Lover III",
@@ -70,7 +70,7 @@ public class FacebookScript : MonoBehaviour
             FacebookDelegate<IShareResult> delegated = OnShare;
             // Level and pack come from PlayerPrefs, and a missing key reads as 0 or an empty
             // string, which then shows in the post.
-            FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame"), "Word Rocker", "Level complete in #wordRocker! I have finished the level " + PlayerPrefs.GetInt("currentLevel") + " of the pack " + PlayerPrefs.GetString("category").ToLower() + " in " + PlayerPrefs.GetString("gameTime") + ". Are you as good as me?", null, delegated);
+            FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame"), "Word Rocker", "Level complete in #wordRocker! I have finished the level " + (PlayerPrefs.GetInt("currentLevel") + 1) + " of the pack " + PlayerPrefs.GetString("category").ToLower() + " in " + PlayerPrefs.GetString("gameTime") + ". Are you as good as me?", null, delegated);
         }
         else
         {
@@ -79,19 +79,18 @@ public class FacebookScript : MonoBehaviour
         }
     }
 
-    public void ShareAward()
+    public void ShareAward(int numAward)
     {
         FacebookDelegate<IShareResult> delegated = OnShare;
         // An index outside 0 to 32 throws before anything is shared.
-        FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame"), "Word Rocker", "Level complete in #wordRocker! I have won the award " + kindAwards[PlayerPrefs.GetInt("NumAward")] + ". Do youhave it?", null, delegated);
+        FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame"), "Word Rocker", "Level complete in #wordRocker! I have won the award " + kindAwards[numAward] + ". Do you have it?", null, delegated);
     }
 
     public void ShareLetterUnlocked()
     {
         FacebookDelegate<IShareResult> delegated = OnShare;
-        // An index outside 0 to 10 throws; the text has no space before the letter, so "letter"
-        // and "W" run together.
-        FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame"), "Word Rocker", "Letter unlocked in #wordRocker! I have completed the letter" + letters[PlayerPrefs.GetInt("GetLetter")] + ". Have you got it yet?", null, delegated);
+        // An index outside 0 to 10 throws.
+        FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame"), "Word Rocker", "Letter unlocked in #wordRocker! I have completed the letter " + letters[PlayerPrefs.GetInt("GetLetter")] + ". Have you got it yet?", null, delegated);
     }
 
     public void OnShare(IShareResult result)

@@ -497,6 +497,7 @@ public class JourneyMenuScript : MonoBehaviour {
                 PlayerPrefs.SetInt(PlayerPrefs.GetString("category") + "Bought", 1);
                 // Buying does not open the level list. The player taps the button again to enter.
                 levelStatus[numBtn] = true;
+                GameObject.Find("MainMenuScript").GetComponent<MainMenuScript>().boxExplorerAwardFunction();
 
             }
             else 
@@ -689,8 +690,8 @@ public class JourneyMenuScript : MonoBehaviour {
 
     /// <summary>
     /// Closing a level list shows the calendar guide once, and only after the general instructions
-    /// flag is set. calendarInsDone is written before the guide is shown, so it is never shown
-    /// twice.
+    /// flag is set. showCalGuide writes calendarInsDone as it shows the guide, so it is never
+    /// shown twice.
     /// </summary>
     public void OnCloseLevels()
     {
@@ -699,7 +700,6 @@ public class JourneyMenuScript : MonoBehaviour {
 
         if (PlayerPrefs.GetInt("GameInstructions") == 1 && PlayerPrefs.GetInt("calendarInsDone") == 0)
         {
-            PlayerPrefs.SetInt("calendarInsDone", 1);
             GameObject.Find("PopUpsScript").gameObject.GetComponent<PopUpScript>().showCalGuide();
         }
 

@@ -564,12 +564,9 @@ public class MainMenuScript : MonoBehaviour {
 		// 100 * progress stays under the int limit only while progress is below about 21.4
 		// million. Every counter here stays far below that in practice.
 		awardsButtons [24].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("NonStop5")/603800) + "%";
-		// Index 26 reads StopDiscoverer for the percentage, but the "Checked" block below pairs
-		// index 26 with ShuffleDiscoverer. The pairing depends on how the awardsButtons array is
-		// ordered.
 		awardsButtons [25].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("HintDiscoverer")/1) + "%";
-		awardsButtons [26].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("StopDiscoverer")/1) + "%";
-		awardsButtons [27].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("ShuffleDiscoverer")/1) + "%";
+		awardsButtons [26].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("ShuffleDiscoverer")/1) + "%";
+		awardsButtons [27].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("StopDiscoverer")/1) + "%";
 		awardsButtons [28].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper1")/5) + "%";
 		awardsButtons [29].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper2")/25) + "%";
 		awardsButtons [30].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper3")/100) + "%";

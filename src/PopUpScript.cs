@@ -91,8 +91,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
                 // The sharing objects are looked up by name at click time, not when the
                 // certificate is built.
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(0); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(0); });
                 // Blocks every later key check in this call, so only this certificate opens.
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(0);
@@ -105,8 +105,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(1); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(1); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(1);
             }
@@ -118,8 +118,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(2); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(2); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(2);
             }
@@ -131,8 +131,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(3); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(3); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(3);
             }
@@ -144,8 +144,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(4); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(4); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(4);
             }
@@ -157,8 +157,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(5); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(5); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(5);
             }
@@ -170,8 +170,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(6); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(6); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(6);
             }
@@ -183,8 +183,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(7); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(7); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(7);
             }
@@ -196,8 +196,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(8); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(8); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(8);
             }
@@ -209,8 +209,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(9); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(9); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(9);
             }
@@ -222,8 +222,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(10); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(10); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(10);
             }
@@ -235,8 +235,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(11); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(11); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(11);
             }
@@ -248,8 +248,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(12); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(12); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(12);
             }
@@ -261,8 +261,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(13); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(13); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(13);
             }
@@ -274,8 +274,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(14); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(14); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(14);
             }
@@ -287,8 +287,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(15); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(15); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(15);
             }
@@ -300,8 +300,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(16); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(16); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(16);
             }
@@ -313,8 +313,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(20); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(20); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(17);
             }
@@ -326,8 +326,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(21); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(21); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(18);
             }
@@ -339,8 +339,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(22); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(22); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(19);
             }
@@ -352,8 +352,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(23); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(23); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(20);
             }
@@ -365,8 +365,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(24); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(24); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(21);
             }
@@ -378,8 +378,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(25); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(25); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(22);
             }
@@ -391,8 +391,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(26); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(26); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(23);
             }
@@ -404,8 +404,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(27); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(27); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(24);
             }
@@ -417,8 +417,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(28); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(28); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(25);
             }
@@ -430,8 +430,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(29); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(29); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(26);
             }
@@ -443,8 +443,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(30); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(30); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(27);
             }
@@ -456,8 +456,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(31); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(31); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(28);
             }
@@ -469,8 +469,8 @@ public class PopUpScript : MonoBehaviour
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
                 newCertificate.transform.FindChild("CloseAwardBtn").GetComponent<Button>().onClick.AddListener(delegate { closeCertificatePopUp(newCertificate); });
-                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(); });
-                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(); });
+                newCertificate.transform.FindChild("FacebookImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("FacebookScript").gameObject.GetComponent<FacebookScript>().ShareAward(32); });
+                newCertificate.transform.FindChild("TwitterImg").GetComponent<Button>().onClick.AddListener(delegate { GameObject.Find("TwitterScript").gameObject.GetComponent<TwitterScript>().OnShare_Award(32); });
                 certificateShown = true;
                 achievementsSend.OnUnlockedFpGCAchiement(29);
             }

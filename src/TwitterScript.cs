@@ -37,10 +37,10 @@ public class TwitterScript : MonoBehaviour {
 			Debug.Log("twitter share score");
 			
 		}
-		public void OnShare_Award()
+		public void OnShare_Award(int numAward)
 		{
 			Application.OpenURL(Twitter_Address +
-				"?text=" + WWW.EscapeURL("Level complete in #wordRocker! I have won the award " + kindAwards[PlayerPrefs.GetInt("NumAward")] + ". Do you have it? " + App_Store_Link_Android ));
+				"?text=" + WWW.EscapeURL("Level complete in #wordRocker! I have won the award " + kindAwards[numAward] + ". Do you have it? " + App_Store_Link_Android ));
 			
 			Debug.Log("twitter share award");
 		}
