@@ -46,7 +46,8 @@ public static class Commands {
 		} catch (Exception e) {
 			if (e is TargetInvocationException && e.InnerException != null)
 				e = e.InnerException;
-			Console.WriteLine("error: " + e.GetType().Name + ": " + e.Message);
+			string at = e.TargetSite == null ? "" : " in " + e.TargetSite.DeclaringType.Name + "." + e.TargetSite.Name;
+			Console.WriteLine("error: " + e.GetType().Name + at + ": " + e.Message);
 		}
 	}
 
@@ -57,11 +58,14 @@ public static class Commands {
 		return go;
 	}
 
-	// Calls the public method of the object's component, as a button wired in the Inspector does.
+	// Calls the public method of the object's game script that has it, as a button wired in the
+	// Inspector does.
 	static void Call(GameObject go, string method, string arg) {
-		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>()) {
-			MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
-			if (m == null)
+		MethodInfo get = typeof(GameObject).GetMethod("GetComponent", Type.EmptyTypes);
+		foreach (Type t in typeof(Board).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)))) {
+			MethodInfo m = t.GetMethods().FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
+			object c = m == null ? null : get.MakeGenericMethod(t).Invoke(go, null);
+			if (c == null)
 				continue;
 			object[] args = null;
 			if (arg != null) {
@@ -71,7 +75,7 @@ public static class Commands {
 			m.Invoke(c, args);
 			return;
 		}
-		throw new Exception(go.name + " has no method " + method);
+		throw new Exception(go.name + " has no method " + method + (arg == null ? " without argument" : " with one argument"));
 	}
 
 	// One finger from gem (r1, c1) to gem (r2, c2), row 0 at the bottom: Began on the start gem,
@@ -118,10 +122,12 @@ public static class Commands {
 		for (int row = board.GridRow - 1; row >= 0; row--)
 			Console.WriteLine(string.Join(" ", Enumerable.Range(0, board.GridCol).Select(col => {
 				Gem g = Gem(board, row, col);
-				return g.isSelected ? g.color.ToUpper() : g.color;
+				return g.color == "" ? "_" : g.isSelected ? g.color.ToUpper() : g.color;
 			})));
-		foreach (Text t in board.WordsText)
-			Console.WriteLine("  " + t.text + (t.color == Color.green ? " (green)" : t.color == Color.red ? " (red)" : ""));
+		foreach (Text t in board.WordsText) {
+			Color32 c = t.color;
+			Console.WriteLine("  " + t.text + (t.color == Color.white ? "" : " (" + c.r + "," + c.g + "," + c.b + ")"));
+		}
 		Console.WriteLine("word: " + board.WORD.text);
 	}
 
@@ -150,6 +156,7 @@ public static class Commands {
 public static class Program {
 
 	public static void Main(string[] args) {
+		Console.SetError(Console.Out);
 		if (args.Length > 0)
 			UnityEngine.Random.InitState(int.Parse(args[0]));
 		Host.SetSceneBuilder(Scene.Build);

@@ -131,14 +131,18 @@ public static partial class Scene {
 		mms.coinsText = Label("Coins", menu);
 		mms.chalkText = journey.chalkText = Label("Chalk", menu);
 		mms.totalLettersText = Label("Letters", menu);
-		mms.journeyBtn = Btn("JourneyBtn", menu, true, false);
-		mms.journeyBtnHi = Btn("JourneyBtnHi", menu, true);
-		mms.instantBtn = Btn("InstantBtn", menu, true);
-		mms.instantBtnHi = Btn("InstantBtnHi", menu, true, false);
-		mms.awardsBtn = Btn("AwardsBtn", menu, true);
-		mms.awardsBtnHi = Btn("AwardsBtnHi", menu, true, false);
-		mms.shopBtn = Btn("ShopBtn", menu, true);
-		mms.shopBtnHi = Btn("ShopBtnHi", menu, true, false);
+		// Each tab holds its label and its two buttons, plain and highlighted ("Hi").
+		GameObject[] tabs = Many(4, i => Obj(new[] { "JourneyTab", "InstantTab", "AwardsTab", "ShopTab" }[i], menu));
+		foreach (GameObject tab in tabs)
+			Label("Text", tab);
+		mms.journeyBtn = Btn("JourneyBtn", tabs[0], false, false);
+		mms.journeyBtnHi = Btn("JourneyBtnHi", tabs[0]);
+		mms.instantBtn = Btn("InstantBtn", tabs[1]);
+		mms.instantBtnHi = Btn("InstantBtnHi", tabs[1], false, false);
+		mms.awardsBtn = Btn("AwardsBtn", tabs[2]);
+		mms.awardsBtnHi = Btn("AwardsBtnHi", tabs[2], false, false);
+		mms.shopBtn = Btn("ShopBtn", tabs[3]);
+		mms.shopBtnHi = Btn("ShopBtnHi", tabs[3], false, false);
 		Btn("SettingsBtn", menu);
 		GameObject settings = mms.settingsGroup = Obj("SettingsGroup", menu, false);
 		mms.soundOnBtn = Btn("SoundOnBtn", settings);
@@ -205,15 +209,16 @@ public static partial class Scene {
 		journey.tenthLetter = Sprs("E", 7);
 		journey.eleventhLetter = Sprs("R3_", 7);
 
-		// Instant tab: the option labels and the play and random buttons.
-		GameObject instant = mms.instantGroup = Obj("InstantGroup", menu, false);
+		// Instant tab: the option labels and the play and random buttons. The tabs are saved active, as
+		// LanguageScript.Start reaches their labels before MainMenuScript.Start opens one tab.
+		GameObject instant = mms.instantGroup = Obj("InstantGroup", menu);
 		instant.AddComponent<InstantOptions>();
 		GameObject instantTitle = Label("InstantTitle", instant);
 		lang.instantObjects = new[] { Label("SizesLabel", instant), Label("WordsLabel", instant), Label("DifficultyLabel", instant),
 			Label("TypeLabel", instant), Btn("InstantPlayBtn", instant, true), Btn("InstantRandomBtn", instant, true) };
 
 		// Awards tab: 33 buttons, each with its percentage and check mark.
-		GameObject awards = mms.awardsGroup = Obj("AwardsGroup", menu, false);
+		GameObject awards = mms.awardsGroup = Obj("AwardsGroup", menu);
 		mms.awardsButtons = Many(33, i => {
 			GameObject a = Img("Award" + i, awards);
 			Label("Percent", a);
@@ -222,7 +227,7 @@ public static partial class Scene {
 		});
 
 		// Shop tab: four coin packs and the video, with its own coin label.
-		GameObject shop = mms.shopGroup = Obj("ShopGroup", menu, false);
+		GameObject shop = mms.shopGroup = Obj("ShopGroup", menu);
 		string[] packs = { "ShopSmall", "ShopNormal", "ShopBag", "ShopPile", "ShopVideo" };
 		lang.shopButtons = Many(5, i => Btn(packs[i], shop));
 		mms.rewardVidBtn = lang.shopButtons[4];
@@ -261,14 +266,85 @@ public static partial class Scene {
 		pop.achievementsSend = login;
 		mms.addedSecondsLeaderboard = Host.Prefab(Label("AddedSeconds", null));
 
-		lang.menuButtons = new[] { mms.journeyBtn, mms.journeyBtnHi, mms.instantBtn, mms.instantBtnHi, mms.awardsBtn, mms.awardsBtnHi,
-			mms.shopBtn, mms.shopBtnHi, journeyTitle, instantTitle, categoryTitle, beginningTitle, levelLabel, tapHere,
+		lang.menuButtons = new[] { tabs[0], tabs[0], tabs[1], tabs[1], tabs[2], tabs[2], tabs[3], tabs[3], journeyTitle, instantTitle, categoryTitle, beginningTitle, levelLabel, tapHere,
 			pop.exitYesBtn.transform.Find("Text").gameObject, pop.exitNoBtn.transform.Find("Text").gameObject, exitQuestion,
 			playRandom[0], playRandom[1], playRandom[2], playRandom[3] };
 		lang.categories = journey.mainBtnLevel;
 		lang.backButtons = new[] { backLevels, backCalendar };
 
 		// The gameplay panel: the round, the board, the word labels and the game pop-ups.
-		BuildGame(game, menu, mms, ctrl, pop, lang);
+		GameObject controller = Obj("GamePlayController", game);
+		Timer timer = controller.AddComponent<Timer>();
+		GamePlayController play = controller.AddComponent<GamePlayController>();
+		GameObject boardObj = Obj("Board", game);
+		boardObj.AddComponent<PlaceWords>();
+		Board board = boardObj.AddComponent<Board>();
+		board.mainSetupboard = ctrl;
+		board.gemPrefab = GemPrefab();
+		board.specialCharacters = "àáâãéêíñóôõüúç".Select(c => Spr("alphabets/" + c)).ToList();
+		board.specialCharactersHighlighted = "àáâãéêíñóôõüúç".Select(c => Spr("green/" + c)).ToList();
+		GameObject words = board.WordsCollector = Obj("WordsCollector", game);
+		int[] sizes = { 9, 12, 16, 20, 25 };
+		ctrl.wordVariables = Many(5, g => Obj("Words" + sizes[g], words, false));
+		Text[][] labels = Many(5, g => Many(sizes[g], i => Add<Text>("Word" + (i + 1), ctrl.wordVariables[g])));
+		board.levelOneWords = labels[0];
+		board.levelTwoWords = labels[1];
+		board.levelThreeWords = labels[2];
+		board.levelFourWords = labels[3];
+		board.levelFiveWords = labels[4];
+
+		GameObject hud = Obj("HUD", game);
+		timer.Clock = Add<Text>("Clock", hud);
+		board.WORD = Add<Text>("WORD", hud);
+		board.Words_To_Find_Text = Add<Text>("WordsToFind", hud);
+		play.rushText = Add<Text>("RushTimer", hud);
+		mms.gameCoinsText = Label("GameCoins", hud);
+		ctrl.typeGameObject = Img("TypeIcon", hud);
+		ctrl.kindGame = Img("KindIcon", hud);
+		ctrl.typeGameImg = Sprs("typeGame", 5);
+		ctrl.kindGameImg = Sprs("kindGame", 3);
+		ctrl.files = categoryFiles.Select(f => Resources.Load(f) as TextAsset).ToList();
+		ctrl.MainMenuAnim = menu.AddComponent<Animator>();
+		ctrl.GAME_PLAY = game;
+		ctrl.MAIN_MENU = menu;
+
+		// The game's labels, in LanguageScript's order, each in the panel that shows it.
+		GameObject shopGame = Obj("GameShop", game, false);
+		lang.shopButtonsGame = Many(5, i => Btn("Game" + packs[i], shopGame));
+		mms.gameVidBtn = lang.shopButtonsGame[4];
+		GameObject info = Obj("LevelInfoPopUp", menu, false);
+		GameObject done = play.levelCompletePopUp = Obj("LevelCompletePopUp", game, false);
+		play.timeText = Add<Text>("Time", done);
+		play.bestTimeText = Add<Text>("BestTime", done);
+		play.chalkWonText = Add<Text>("ChalkWon", done);
+		ctrl.typeGameObject2 = Img("TypeIcon", done);
+		GameObject letter = play.letterPopUp = Obj("LetterPopUp", game, false);
+		GameObject over = play.gameOverPopUp = Obj("GameOverPopUp", game, false);
+		play.addTimeBtns = Obj("AddTimeBtns", over);
+		play.reviveWordBtns = Obj("ReviveWordBtns", over);
+		GameObject pause = play.exitPopUp = Obj("PausePopUp", game, false);
+		mms.soundOnBtnPause = Btn("SoundOnBtnPause", pause);
+		mms.soundOffBtnPause = Btn("SoundOffBtnPause", pause);
+		mms.soundOnBtnExit = Btn("SoundOnBtnExit", exit);
+		mms.soundOffBtnExit = Btn("SoundOffBtnExit", exit);
+		GameObject rate = Obj("RatePopUp", game, false);
+		GameObject[] at = { hud, hud, hud, shopGame, shopGame, shopGame, info, info, info, info, info, done, letter, done, done, letter,
+			over, over, play.reviveWordBtns, play.addTimeBtns, play.reviveWordBtns, play.addTimeBtns, pause, pause, pause, pause, rate, rate, rate };
+		string[] named = { "ShuffleText", "TimeText", "HintText", "ShuffleText", "TimeText", "HintText", "PlayText", "SizeText", "WordsText",
+			"BestTimeText", "TimeLimitText", "NextText", "NextText", "ReplayText", "QuitText", "LetterUnlockedText", "QuitText", "ReplayText",
+			"ReviveVideoText", "AddTimeVideoText", "ReviveCoinsText", "AddTimeCoinsText", "ReplayText", "QuitText", "SoundOnText",
+			"SoundOffText", "NeverText", "LaterText", "NowText" };
+		lang.gameObjects = Many(29, i => Label(named[i], at[i]));
+
+		// The game's guides: three steps, the mode pop-ups, the level-end guide and the missing letters.
+		pop.instructionsGame = Many(3, i => Label("GameGuide" + i, game, false));
+		pop.normalModePopup = Label("NormalModePopUp", game, false);
+		pop.blitzModePopup = Label("BlitzModePopUp", game, false);
+		pop.shuffleModePopup = Label("ShuffleModePopUp", game, false);
+		pop.rushModePopup = Label("RushModePopUp", game, false);
+		pop.missingGuide = lang.missingLettersPopUp = Label("MissingGuide", game, false);
+		pop.leaderboardStartPopup = lang.leaderboardInstruction = Label("LeaderboardGuide", game, false);
+		lang.gameInstructions = new[] { pop.instructionsGame[0], pop.instructionsGame[1], pop.instructionsGame[2], pop.normalModePopup,
+			Label("LevelCompleteGuide", done, false), pop.blitzModePopup, pop.shuffleModePopup, pop.rushModePopup, pop.missingGuide };
 	}
 }

@@ -141,15 +141,15 @@ public class Loader : MonoBehaviour {
 	{
 		int howMany = 0;
 		// Splits on '\n' only; with "\r\n" line endings the '\r' stays in each piece until Trim
-		// removes it. A trailing newline yields one last empty string, which is still added to the
-		// list.
+		// removes it. A trailing newline yields one last empty string, which is skipped.
 		foreach (string word in words.Split("\n"[0]))
 		{
 			// Counted but never read.
 			howMany++;
 			// Lower-casing again is redundant after words was lowered, but keeps the stored form
 			// stable if words is set elsewhere.
-			dictionary.Add(word.Trim().ToLower());
+			if (word.Trim () != string.Empty)
+				dictionary.Add(word.Trim().ToLower());
 		}
 		// Set only after every line is added; it is never reset to false on a reload.
 		loaded = true;

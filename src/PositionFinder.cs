@@ -178,7 +178,7 @@ public class PositionFinder  {
 			int mrows = GRID_ROW_SIZE;
 			int mCols = GRID_COL_SIZE - wordLength;
 			for (int row = 0; row < mrows; row++) {
-				for (int col = mCols - 1; col < GRID_COL_SIZE; col++) {
+				for (int col = wordLength - 1; col < GRID_COL_SIZE; col++) {
 					mPlaces.Add(new Vector2(row, col));
 				}
 			}
@@ -222,7 +222,7 @@ public class PositionFinder  {
 			int mrows = GRID_ROW_SIZE - wordLength;
 			int mcols = GRID_COL_SIZE - wordLength;
 			
-			for (int row = (GRID_ROW_SIZE - mrows); row >= 0; row--) {
+			for (int row = mrows; row >= 0; row--) {
 				for (int col = GRID_COL_SIZE - mcols - 1; col < GRID_COL_SIZE; col++) {
 					mPlaces.Add(new Vector2(row, col));
 				}

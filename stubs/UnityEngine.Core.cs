@@ -21,23 +21,15 @@ namespace UnityEngine
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
-		public static T Instantiate<T>(T original) where T : Object
+		public static T Instantiate<T>(T original) where T : Object { return Clone(original, null); }
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return Clone(original, position); }
+		static T Clone<T>(T original, Vector3? position) where T : Object
 		{
-			if (original is GameObject go)
-				return (T)(Object)Host.Copy(go);
-			if (original is Component c) {
-				var map = new Dictionary<Object, Object>();
-				Host.Copy(c.gameObject, map);
-				return (T)map[c];
-			}
-			return (T)original.MemberwiseClone();
-		}
-
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-		{
-			T copy = Instantiate(original);
-			(copy as GameObject ?? (copy as Component).gameObject).transform.position = position;
-			return copy;
+			GameObject go = original as GameObject ?? (original as Component)?.gameObject;
+			if ((object)go == null) return (T)original.MemberwiseClone();
+			var map = new Dictionary<Object, Object>();
+			Host.Copy(go, map, position);
+			return (T)map[original];
 		}
 
 		public static void Destroy(Object o) { Destroy(o, 0); }
@@ -61,7 +53,7 @@ namespace UnityEngine
 		internal bool prefab;
 		bool active = true;
 		public string tag = "Untagged";
-		public Transform transform;
+		public Transform transform { get; private set; }
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) { }
@@ -81,7 +73,7 @@ namespace UnityEngine
 			get {
 				if (!active || destroyed) return false;
 				Transform p = transform.parent;
-				return p == null ? !prefab : p.gameObject.activeInHierarchy;
+				return (object)p == null ? !prefab : p.gameObject.activeInHierarchy;
 			}
 		}
 
@@ -89,7 +81,7 @@ namespace UnityEngine
 		{
 			if (active == value) return;
 			active = value;
-			Host.version++;
+			Host.Moved(this);
 			Host.RefreshTree(this);
 		}
 
@@ -106,7 +98,7 @@ namespace UnityEngine
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.gameObject = this;
 			components.Add(c);
-			Host.version++;
+			if (c is Collider) Host.version++;
 			if (c is MonoBehaviour b) Host.Refresh(b);
 			return c;
 		}
@@ -177,13 +169,13 @@ namespace UnityEngine
 				position = pos;
 				localScale = p == null ? scale : Divide(scale, p.lossyScale);
 			}
-			Host.version++;
+			Host.Moved(gameObject);
 			Host.RefreshTree(gameObject);
 		}
 		internal void Attach(Transform p) { parentT = p; p.children.Add(this); }
 
-		public Vector3 localPosition { get { return localPos; } set { if (!localPos.Equals(value)) { localPos = value; Host.version++; } } }
-		public Vector3 localScale { get { return localScl; } set { if (!localScl.Equals(value)) { localScl = value; Host.version++; } } }
+		public Vector3 localPosition { get { return localPos; } set { if (!localPos.Equals(value)) { localPos = value; Host.Moved(gameObject); } } }
+		public Vector3 localScale { get { return localScl; } set { if (!localScl.Equals(value)) { localScl = value; Host.Moved(gameObject); } } }
 		public Vector3 lossyScale { get { return parentT == null ? localScl : Scale(parentT.lossyScale, localScl); } }
 		public Vector3 position
 		{
@@ -219,7 +211,7 @@ namespace UnityEngine
 			set {
 				if (on == value) return;
 				on = value;
-				Host.version++;
+				if (this is Collider) Host.version++;
 				if (this is MonoBehaviour b) Host.Refresh(b);
 			}
 		}
@@ -260,12 +252,6 @@ namespace UnityEngine
 			Host.Step(co);
 			return co;
 		}
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine co in Host.coroutines)
-				if (co.owner == this && co.stack.Contains(routine)) co.done = true;
-		}
-		public void StopAllCoroutines() { Host.StopCoroutines(this); }
 
 		public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
@@ -348,6 +334,7 @@ namespace UnityEngine
 
 		public static GameObject Prefab(GameObject go)
 		{
+			go.transform.SetParent(null, false);
 			roots.Remove(go);
 			go.prefab = true;
 			version++;
@@ -379,6 +366,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
+			FlushDestroys();
 			Input.Next();
 			Physics.Step();
 
@@ -431,12 +419,19 @@ namespace UnityEngine
 			now += Time.deltaTime;
 			Time.time = (float)now;
 
+			FlushDestroys();
+			if (loadPending) LoadScene();
+		}
+
+		// Destroys that are due; also run before a frame's physics, so that what a command (a
+		// click between two frames) destroyed is gone as at the end of the frame that handled it.
+		static void FlushDestroys()
+		{
 			if (destroyQueue.Count > 0) {
 				var queue = destroyQueue.FindAll(d => d.Value <= now + 1e-5);
 				destroyQueue.RemoveAll(d => d.Value <= now + 1e-5);
 				foreach (var d in queue) DestroyNow(d.Key);
 			}
-			if (loadPending) LoadScene();
 		}
 
 		// Runs a coroutine up to its next yield; a yielded IEnumerator runs nested.
@@ -509,8 +504,21 @@ namespace UnityEngine
 			if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
 			else roots.Remove(go);
 			Kill(go);
-			version++;
 		}
+		// Trigger physics is recomputed only after a change to an object that carries colliders.
+		internal static void Moved(GameObject go)
+		{
+			if (HasCollider(go)) version++;
+		}
+		static bool HasCollider(GameObject go)
+		{
+			foreach (Component c in go.components)
+				if (c is Collider) return true;
+			foreach (Transform t in go.transform.children)
+				if (HasCollider(t.gameObject)) return true;
+			return false;
+		}
+
 		static void Kill(GameObject go)
 		{
 			go.destroyed = true;
@@ -520,20 +528,20 @@ namespace UnityEngine
 
 		// Instantiate: copies the hierarchy, then the public fields, pointing references into the
 		// original hierarchy at their copies; Awake / OnEnable run once the copy is whole.
-		internal static GameObject Copy(GameObject original, Dictionary<Object, Object> map = null)
+		internal static void Copy(GameObject original, Dictionary<Object, Object> map, Vector3? position)
 		{
-			map = map ?? new Dictionary<Object, Object>();
 			hold++;
 			GameObject copy;
 			try {
 				copy = CopyTree(original, null, map);
+				copy.name += "(Clone)";
+				if (position.HasValue) copy.transform.position = position.Value;
 				foreach (var pair in map)
 					if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);
 			}
 			finally { hold--; }
 			version++;
 			RefreshTree(copy);
-			return copy;
 		}
 		static GameObject CopyTree(GameObject from, Transform parent, Dictionary<Object, Object> map)
 		{

@@ -24,7 +24,8 @@ namespace UnityEngine
 	static class Physics
 	{
 		internal static List<Collider> all = new List<Collider>();
-		static Dictionary<long, Collider[]> pairs = new Dictionary<long, Collider[]>();
+		static HashSet<long> pairs = new HashSet<long>();
+		static Dictionary<int, Collider> byId = new Dictionary<int, Collider>();
 		static int seen = -1;
 
 		internal static void Reset() { pairs.Clear(); seen = -1; }
@@ -36,60 +37,65 @@ namespace UnityEngine
 			if (seen == Host.version) return;
 			seen = Host.version;
 			all.RemoveAll(c => c.destroyed);
-			var live = new List<SphereCollider>();
-			var centre = new List<Vector3>();
-			var radius = new List<float>();
+			var live = all.FindAll(c => c is SphereCollider && Alive(c)).ConvertAll(c => (SphereCollider)c);
+			int n = live.Count;
+			float[] x = new float[n], y = new float[n], z = new float[n], r = new float[n];
 			float max = 0;
-			foreach (Collider c in all)
-				if (c is SphereCollider s && Alive(s)) {
-					Vector3 scale = s.transform.lossyScale;
-					live.Add(s);
-					centre.Add(s.transform.position + new Vector3(scale.x * s.center.x, scale.y * s.center.y, scale.z * s.center.z));
-					radius.Add(s.radius * Math.Max(Math.Abs(scale.x), Math.Abs(scale.y)));
-					max = Math.Max(max, radius[radius.Count - 1]);
-				}
+			var oldById = byId;
+			byId = new Dictionary<int, Collider>();
+			for (int i = 0; i < n; i++) {
+				SphereCollider s = live[i];
+				Vector3 scale = s.transform.lossyScale, p = s.transform.position;
+				x[i] = p.x + scale.x * s.center.x;
+				y[i] = p.y + scale.y * s.center.y;
+				z[i] = p.z + scale.z * s.center.z;
+				r[i] = s.radius * Math.Max(Math.Abs(scale.x), Math.Abs(scale.y));
+				max = Math.Max(max, r[i]);
+				byId[s.id] = s;
+			}
 			float cell = max > 0 ? 2 * max : 1;
 			var grid = new Dictionary<long, List<int>>();
-			var cells = new long[live.Count];
-			for (int i = 0; i < live.Count; i++) {
-				long cx = (long)Math.Floor(centre[i].x / cell), cy = (long)Math.Floor(centre[i].y / cell);
-				cells[i] = cx << 32 | (cy & 0xffffffffL);
-				if (!grid.TryGetValue(cells[i], out List<int> list)) grid[cells[i]] = list = new List<int>();
+			var cx = new int[n];
+			var cy = new int[n];
+			for (int i = 0; i < n; i++) {
+				cx[i] = (int)Math.Floor(x[i] / cell);
+				cy[i] = (int)Math.Floor(y[i] / cell);
+				long key = (long)cx[i] << 32 | (uint)cy[i];
+				if (!grid.TryGetValue(key, out List<int> list)) grid[key] = list = new List<int>();
 				list.Add(i);
 			}
-			var now = new Dictionary<long, Collider[]>();
-			for (int i = 0; i < live.Count; i++) {
-				long cx = cells[i] >> 32, cy = (int)cells[i];
-				for (long dx = -1; dx <= 1; dx++)
-					for (long dy = -1; dy <= 1; dy++) {
-						if (!grid.TryGetValue((cx + dx) << 32 | ((cy + dy) & 0xffffffffL), out List<int> list)) continue;
+			var now = new HashSet<long>();
+			for (int i = 0; i < n; i++)
+				for (int dx = -1; dx <= 1; dx++)
+					for (int dy = -1; dy <= 1; dy++) {
+						if (!grid.TryGetValue((long)(cx[i] + dx) << 32 | (uint)(cy[i] + dy), out List<int> list)) continue;
 						foreach (int j in list) {
 							SphereCollider a = live[i], b = live[j];
-							if (a.id >= b.id || !(a.isTrigger || b.isTrigger) || a.gameObject == b.gameObject) continue;
-							float x = centre[i].x - centre[j].x, y = centre[i].y - centre[j].y, z = centre[i].z - centre[j].z;
-							float r = radius[i] + radius[j];
-							if (x * x + y * y + z * z < r * r) now[(long)a.id << 32 | (uint)b.id] = new Collider[] { a, b };
+							if (a.id >= b.id || !(a.isTrigger || b.isTrigger) || (object)a.gameObject == b.gameObject) continue;
+							float ex = x[i] - x[j], ey = y[i] - y[j], ez = z[i] - z[j], sum = r[i] + r[j];
+							if (ex * ex + ey * ey + ez * ez < sum * sum) now.Add((long)a.id << 32 | (uint)b.id);
 						}
 					}
-			}
 			var old = pairs;
 			pairs = now;
-			var ended = new List<Collider[]>();
-			foreach (var pair in old)
-				if (!now.ContainsKey(pair.Key)) ended.Add(pair.Value);
-			var begun = new List<Collider[]>();
-			foreach (var pair in now)
-				if (!old.ContainsKey(pair.Key)) begun.Add(pair.Value);
-			foreach (Collider[] p in ended) Send(p, "OnTriggerExit");
-			foreach (Collider[] p in begun) Send(p, "OnTriggerEnter");
+			var ended = new List<long>();
+			foreach (long key in old)
+				if (!now.Contains(key)) ended.Add(key);
+			var begun = new List<long>();
+			foreach (long key in now)
+				if (!old.Contains(key)) begun.Add(key);
+			foreach (long key in ended) Send(oldById, key, "OnTriggerExit");
+			foreach (long key in begun) Send(byId, key, "OnTriggerEnter");
 		}
 
-		static void Send(Collider[] p, string message)
+		static void Send(Dictionary<int, Collider> ids, long key, string message)
 		{
+			if (!ids.TryGetValue((int)(key >> 32), out Collider a) || !ids.TryGetValue((int)key, out Collider b)) return;
+			Collider[] p = { a, b };
 			for (int k = 0; k < 2; k++) {
 				if (!Alive(p[0]) || !Alive(p[1])) return;
 				foreach (Component c in p[k].gameObject.components.ToArray())
-					if (c is MonoBehaviour b && !b.destroyed) Host.Call0(b, message, p[1 - k]);
+					if (c is MonoBehaviour mb && !mb.destroyed) Host.Call0(mb, message, p[1 - k]);
 			}
 		}
 	}

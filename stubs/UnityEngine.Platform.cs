@@ -98,7 +98,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { Values[key] = value; }
 		public static void SetString(string key, string value) { Values[key] = value ?? ""; }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); }
 		public static void DeleteAll() { Values.Clear(); }
 
 		public static void Save()
@@ -135,7 +134,7 @@ namespace UnityEngine
 	public class Sprite : Object { }
 	public class AudioClip : Object { }
 	public class Material : Object { public Color color = Color.white; }
-	public class AsyncOperation { public bool isDone; }
+	public class AsyncOperation { }
 
 	public class Renderer : Behaviour
 	{
@@ -182,8 +181,6 @@ namespace UnityEngine
 	{
 		public static Logger logger = new Logger();
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void LogWarning(object message) { Console.WriteLine(message); }
-		public static void LogError(object message) { Console.WriteLine(message); }
 	}
 
 	public enum RuntimePlatform { Android, IPhonePlayer, OSXPlayer }
