@@ -12,14 +12,22 @@ using UnityEngine.UI;
 /// </summary>
 public static class Commands {
 
+	static Dictionary<string, string> usage = new Dictionary<string, string> {
+		["call"] = "call OBJECT METHOD [ARG]", ["click"] = "click OBJECT", ["swipe"] = "swipe R1 C1 R2 C2",
+		["key"] = "key escape", ["wait"] = "wait SECONDS", ["active"] = "active OBJECT", ["pref"] = "pref KEY" };
+
 	public static void Run(string line) {
 		string[] a = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (a.Length == 0 || a[0].StartsWith("#"))
 			return;
+		if (usage.TryGetValue(a[0], out string u) && a.Length < u.Split(' ').Count(w => !w.StartsWith("["))) {
+			Console.WriteLine("usage: " + u);
+			return;
+		}
 		try {
 			switch (a[0]) {
 			case "call": Call(Active(a[1]), a[2], a.Length > 3 ? string.Join(" ", a.Skip(3)) : null); break;
-			case "click": Active(a[1]).GetComponent<Button>().onClick.Invoke(); break;
+			case "click": (Active(a[1]).GetComponent<Button>() ?? throw new Exception(a[1] + " has no Button")).onClick.Invoke(); break;
 			case "swipe": Swipe(int.Parse(a[1]), int.Parse(a[2]), int.Parse(a[3]), int.Parse(a[4])); break;
 			case "key":
 				if (a[1] != "escape")
@@ -46,8 +54,10 @@ public static class Commands {
 		} catch (Exception e) {
 			if (e is TargetInvocationException && e.InnerException != null)
 				e = e.InnerException;
-			string at = e.TargetSite == null ? "" : " in " + e.TargetSite.DeclaringType.Name + "." + e.TargetSite.Name;
-			Console.WriteLine("error: " + e.GetType().Name + at + ": " + e.Message);
+			// Where it broke, when that is in the game's scripts.
+			Type where = e.TargetSite?.DeclaringType;
+			string at = where?.Assembly == typeof(Board).Assembly ? " in " + where.Name + "." + e.TargetSite.Name : "";
+			Console.WriteLine("error: " + (e.GetType() == typeof(Exception) ? "" : e.GetType().Name + at + ": ") + e.Message);
 		}
 	}
 
@@ -122,9 +132,12 @@ public static class Commands {
 		for (int row = board.GridRow - 1; row >= 0; row--)
 			Console.WriteLine(string.Join(" ", Enumerable.Range(0, board.GridCol).Select(col => {
 				Gem g = Gem(board, row, col);
-				return g.color == "" ? "_" : g.isSelected ? g.color.ToUpper() : g.color;
+				Sprite shown = g.GetComponent<SpriteRenderer>().sprite;
+				return shown != null && shown.name == "blank" ? "_" : g.isSelected ? g.color.ToUpper() : g.color;
 			})));
-		foreach (Text t in board.WordsText) {
+		// Board empties WordsText when it lays the gems out, so the labels come from the word group.
+		Text[][] sets = { board.levelOneWords, board.levelTwoWords, board.levelThreeWords, board.levelFourWords, board.levelFiveWords };
+		foreach (Text t in sets[PlayerPrefs.GetInt("wordGroup")].Take(board.wordsToFind)) {
 			Color32 c = t.color;
 			Console.WriteLine("  " + t.text + (t.color == Color.white ? "" : " (" + c.r + "," + c.g + "," + c.b + ")"));
 		}

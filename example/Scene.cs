@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -132,7 +133,7 @@ public static partial class Scene {
 		mms.chalkText = journey.chalkText = Label("Chalk", menu);
 		mms.totalLettersText = Label("Letters", menu);
 		// Each tab holds its label and its two buttons, plain and highlighted ("Hi").
-		GameObject[] tabs = Many(4, i => Obj(new[] { "JourneyTab", "InstantTab", "AwardsTab", "ShopTab" }[i], menu));
+		GameObject[] tabs = { Obj("JourneyTab", menu), Obj("InstantTab", menu), Obj("AwardsTab", menu), Obj("ShopTab", menu) };
 		foreach (GameObject tab in tabs)
 			Label("Text", tab);
 		mms.journeyBtn = Btn("JourneyBtn", tabs[0], false, false);
@@ -143,7 +144,6 @@ public static partial class Scene {
 		mms.awardsBtnHi = Btn("AwardsBtnHi", tabs[2], false, false);
 		mms.shopBtn = Btn("ShopBtn", tabs[3]);
 		mms.shopBtnHi = Btn("ShopBtnHi", tabs[3], false, false);
-		Btn("SettingsBtn", menu);
 		GameObject settings = mms.settingsGroup = Obj("SettingsGroup", menu, false);
 		mms.soundOnBtn = Btn("SoundOnBtn", settings);
 		mms.soundOffBtn = Btn("SoundOffBtn", settings);
@@ -266,9 +266,9 @@ public static partial class Scene {
 		pop.achievementsSend = login;
 		mms.addedSecondsLeaderboard = Host.Prefab(Label("AddedSeconds", null));
 
-		lang.menuButtons = new[] { tabs[0], tabs[0], tabs[1], tabs[1], tabs[2], tabs[2], tabs[3], tabs[3], journeyTitle, instantTitle, categoryTitle, beginningTitle, levelLabel, tapHere,
-			pop.exitYesBtn.transform.Find("Text").gameObject, pop.exitNoBtn.transform.Find("Text").gameObject, exitQuestion,
-			playRandom[0], playRandom[1], playRandom[2], playRandom[3] };
+		lang.menuButtons = new[] { tabs[0], tabs[0], tabs[1], tabs[1], tabs[2], tabs[2], tabs[3], tabs[3], journeyTitle, instantTitle,
+			categoryTitle, beginningTitle, levelLabel, tapHere, pop.exitYesBtn.transform.Find("Text").gameObject,
+			pop.exitNoBtn.transform.Find("Text").gameObject, exitQuestion, playRandom[0], playRandom[1], playRandom[2], playRandom[3] };
 		lang.categories = journey.mainBtnLevel;
 		lang.backButtons = new[] { backLevels, backCalendar };
 
@@ -281,6 +281,11 @@ public static partial class Scene {
 		Board board = boardObj.AddComponent<Board>();
 		board.mainSetupboard = ctrl;
 		board.gemPrefab = GemPrefab();
+		// Unity's serializer leaves no public list null.
+		board.WordsText = new List<Text>();
+		board.wordCompleted = new List<string>();
+		board.letters = new List<string>();
+		board.numbers = new List<string>();
 		board.specialCharacters = "àáâãéêíñóôõüúç".Select(c => Spr("alphabets/" + c)).ToList();
 		board.specialCharactersHighlighted = "àáâãéêíñóôõüúç".Select(c => Spr("green/" + c)).ToList();
 		GameObject words = board.WordsCollector = Obj("WordsCollector", game);

@@ -509,7 +509,7 @@ public class JourneyMenuScript : MonoBehaviour {
 
        
          // Scrolls the level list back to the top so each category opens at level 1.
-         journeyPanel.GetComponentInChildren<ScrollRect>().verticalNormalizedPosition = 1f;
+         journeyPanel.GetComponentInChildren<ScrollRect>(true).verticalNormalizedPosition = 1f;
 
     }
 

@@ -214,7 +214,7 @@ public class LanguageScript : MonoBehaviour
             // table, or the loop runs past the end.
             for (int i = 0; i < categories.Length; i++)
             {
-                categories[i].GetComponentInChildren<Text>().text = englishCategories[i];
+                categories[i].GetComponentInChildren<Text>(true).text = englishCategories[i];
             }
             // DateTime.Month runs from 1 to 12, so subtracting 1 gives an index from 0 to 11, for
             // example March gives 3 - 1 = 2.
@@ -228,8 +228,8 @@ public class LanguageScript : MonoBehaviour
             }
             // These two fixed indices assume instantObjects has exactly six elements, so the loop
             // and these lines stay in step.
-            instantObjects[4].GetComponentInChildren<Text>().text = englishButtonsMenu[0];
-            instantObjects[5].GetComponentInChildren<Text>().text = englishButtonsMenu[1];
+            instantObjects[4].GetComponentInChildren<Text>(true).text = englishButtonsMenu[0];
+            instantObjects[5].GetComponentInChildren<Text>(true).text = englishButtonsMenu[1];
 
             // The tables hold six journey hints and two instant hints; the Inspector arrays must
             // not be longer than that.
@@ -293,7 +293,7 @@ public class LanguageScript : MonoBehaviour
             menuButtons[19].GetComponent<Text>().text = spanishButtonsMenu[0]; menuButtons[20].GetComponent<Text>().text = spanishButtonsMenu[1];
             for (int i = 0; i < categories.Length; i++)
             {
-                categories[i].GetComponentInChildren<Text>().text = spanishCategories[i];
+                categories[i].GetComponentInChildren<Text>(true).text = spanishCategories[i];
             }
             month.GetComponent<Text>().text = spanishMonth[DateTime.Now.Month - 1];
 
@@ -301,8 +301,8 @@ public class LanguageScript : MonoBehaviour
             {
                 instantObjects[i].GetComponent<Text>().text = spanishInstant[i];
             }
-            instantObjects[4].GetComponentInChildren<Text>().text = spanishButtonsMenu[0];
-            instantObjects[5].GetComponentInChildren<Text>().text = spanishButtonsMenu[1];
+            instantObjects[4].GetComponentInChildren<Text>(true).text = spanishButtonsMenu[0];
+            instantObjects[5].GetComponentInChildren<Text>(true).text = spanishButtonsMenu[1];
             for (int i = 0; i < journeyInstructions.Length; i++)
             {
                 journeyInstructions[i].GetComponent<Text>().text = spanishJourneyInstructions[i];
@@ -359,7 +359,7 @@ public class LanguageScript : MonoBehaviour
             menuButtons[19].GetComponent<Text>().text = portugueseButtonsMenu[0]; menuButtons[20].GetComponent<Text>().text = portugueseButtonsMenu[1];
             for (int i = 0; i < categories.Length; i++)
             {
-                categories[i].GetComponentInChildren<Text>().text = portugueseCategories[i];
+                categories[i].GetComponentInChildren<Text>(true).text = portugueseCategories[i];
             }
             month.GetComponent<Text>().text = portugueseMonth[DateTime.Now.Month - 1];
 
@@ -367,8 +367,8 @@ public class LanguageScript : MonoBehaviour
             {
                 instantObjects[i].GetComponent<Text>().text = portugueseInstant[i];
             }
-            instantObjects[4].GetComponentInChildren<Text>().text = portugueseButtonsMenu[0];
-            instantObjects[5].GetComponentInChildren<Text>().text = portugueseButtonsMenu[1];
+            instantObjects[4].GetComponentInChildren<Text>(true).text = portugueseButtonsMenu[0];
+            instantObjects[5].GetComponentInChildren<Text>(true).text = portugueseButtonsMenu[1];
             for (int i = 0; i < journeyInstructions.Length; i++)
             {
                 journeyInstructions[i].GetComponent<Text>().text = portugueseJourneyInstructions[i];

@@ -38,7 +38,7 @@ namespace UnityEngine
 		public static T FindObjectOfType<T>() where T : Object
 		{
 			foreach (GameObject root in Host.roots) {
-				T found = root.FindInChildren<T>();
+				T found = root.FindInChildren<T>(false);
 				if (found != null) return found;
 			}
 			return null;
@@ -103,15 +103,15 @@ namespace UnityEngine
 			return c;
 		}
 
-		public T GetComponentInChildren<T>() { return activeInHierarchy ? FindInChildren<T>() : default(T); }
-		// Depth first over this object and its active descendants.
-		internal T FindInChildren<T>()
+		public T GetComponentInChildren<T>(bool includeInactive = false) { return activeInHierarchy || includeInactive ? FindInChildren<T>(includeInactive) : default(T); }
+		// Depth first over this object and its descendants, the active ones unless includeInactive.
+		internal T FindInChildren<T>(bool includeInactive)
 		{
-			if (!active) return default(T);
+			if (!active && !includeInactive) return default(T);
 			foreach (Component c in components)
 				if (c is T t) return t;
 			foreach (Transform child in transform.children) {
-				T found = child.gameObject.FindInChildren<T>();
+				T found = child.gameObject.FindInChildren<T>(includeInactive);
 				if (found != null) return found;
 			}
 			return default(T);
@@ -144,7 +144,7 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
+		public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
 	}
 
 	public class Transform : Component, IEnumerable
