@@ -13,6 +13,8 @@ using Xunit;
 /// </summary>
 static class Game {
 
+	static System.Collections.Generic.Dictionary<FieldInfo, object> initial;
+
 	/// <summary>
 	/// A launch of the app: static state starts over as in a new process (the game's, and the
 	/// services' stand-ins'), the saved PlayerPrefs are kept unless <paramref name="fresh"/>, and
@@ -21,15 +23,17 @@ static class Game {
 	public static void Launch(bool fresh = true, int seed = 1) {
 		if (fresh)
 			PlayerPrefs.DeleteAll();
-		foreach (Type t in typeof(Board).Assembly.GetTypes().Concat(typeof(Facebook.Unity.FB).Assembly.GetTypes()
-				.Where(t => t.Namespace != "UnityEngine" && t.Namespace != "UnityEngine.UI" || t == typeof(Social)))) {
-			if (t.IsGenericTypeDefinition)
-				continue;
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly)
-					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			t.TypeInitializer?.Invoke(null, null);
-		}
+		if (initial == null)
+			initial = typeof(Board).Assembly.GetTypes().Concat(typeof(Facebook.Unity.FB).Assembly.GetTypes()
+					.Where(t => t.Namespace != "UnityEngine" && t.Namespace != "UnityEngine.UI" || t == typeof(Social)))
+				.Where(t => !t.IsGenericTypeDefinition)
+				.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+		// A value set by an initialiser comes back; an object made by one (a list, the signed-in
+		// user) is made anew.
+		foreach (var field in initial)
+			field.Key.SetValue(null, field.Value == null || field.Value is string || field.Key.FieldType.IsValueType
+				? field.Value : Activator.CreateInstance(field.Value.GetType()));
 		Time.timeScale = 1;
 		UnityEngine.Random.InitState(seed);
 		Host.QuitRequested = false;
@@ -82,5 +86,42 @@ static class Game {
 	/// <summary>The grid as the board shows it, top row first.</summary>
 	public static string[] Rows() {
 		return Do("board").Split('\n').Take(Board.GridRow).Select(r => r.Trim()).ToArray();
+	}
+
+	/// <summary>The word labels still to find (not green), as the board shows them.</summary>
+	public static string[] WordsLeft() {
+		return Do("board").Split('\n').Skip(Board.GridRow).Where(l => l.StartsWith("  ") && !l.Contains("(0,170,0)"))
+			.Select(l => l.Trim().Split(' ')[0].ToLower()).ToArray();
+	}
+
+	/// <summary>Where a word lies on the board: "swipe R1 C1 R2 C2" (row 0 at the bottom); a hidden
+	/// letter ("_") matches any letter.</summary>
+	public static string SwipeFor(string word) {
+		string[][] rows = Rows().Reverse().Select(r => r.Split(' ')).ToArray();
+		for (int r = 0; r < rows.Length; r++)
+			for (int c = 0; c < rows[r].Length; c++)
+				for (int dr = -1; dr <= 1; dr++)
+					for (int dc = -1; dc <= 1; dc++) {
+						if (dr == 0 && dc == 0)
+							continue;
+						int k = 0;
+						for (; k < word.Length; k++) {
+							int rr = r + dr * k, cc = c + dc * k;
+							if (rr < 0 || cc < 0 || rr >= rows.Length || cc >= rows[rr].Length)
+								break;
+							string cell = rows[rr][cc];
+							if (cell != "_" && cell.ToLower() != word[k].ToString())
+								break;
+						}
+						if (k == word.Length)
+							return "swipe " + r + " " + c + " " + (r + dr * (k - 1)) + " " + (c + dc * (k - 1));
+					}
+		throw new Exception(word + " is not on the board");
+	}
+
+	/// <summary>Swipes every word still to find.</summary>
+	public static void FindAll() {
+		foreach (string word in WordsLeft())
+			Do(SwipeFor(word), "wait 1");
 	}
 }
