@@ -101,9 +101,9 @@ public static partial class Scene {
 		ads.testMode = true;
 		login.leaderboardId = "leaderboard_infinite";
 		login.achievements = Many(30, i => "achievement_" + i);
-		facebook.App_Store_Link_Android = twitter.App_Store_Link_Android = "https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame";
+		facebook.App_Store_Link_Android = twitter.App_Store_Link_Android = "https://play.google.com/store/apps/details?id=com.example.wordsearch";
 		facebook.App_Store_Link_IOS = twitter.App_Store_Link_IOS = "https://itunes.apple.com/app/id000000000";
-		twitter.Twitter_NameParameter = "Word Rocker";
+		twitter.Twitter_NameParameter = "Word Search";
 		twitter.Twitter_Discription = "Find the hidden words!";
 		purchaser.smallCoins_Id = "coins_small";
 		purchaser.normalCoins_Id = "coins_normal";
@@ -123,9 +123,9 @@ public static partial class Scene {
 		mms.addFXAudio2 = Add<AudioSource>("AddFXAudio2", mms.gameObject);
 		mms.backMusic = new[] { "menuMusic", "gameMusic" }.Select(n => new AudioClip { name = n }).ToArray();
 		mms.soundEffects = new[] { "letter", "wordFound", "wrongWord", "unused", "gameOver", "levelEnded", "certificate", "chalk" }.Select(n => new AudioClip { name = n }).ToArray();
-		mms.GplayAppBundleID = "com.meldaren.wordrockergame";
+		mms.GplayAppBundleID = "com.example.wordsearch";
 		mms.iOSAppID = "000000000";
-		mms.titleApp = "Word Rocker";
+		mms.titleApp = "Word Search";
 		mms.emailString = "feedback@example.com";
 
 		// The menu's top bar, tabs and settings.

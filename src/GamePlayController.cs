@@ -309,6 +309,10 @@ public class GamePlayController : MonoBehaviour {
 	/// </summary>
 	public void OnNext() {
 		MainMenuBtns menuBtns = GameObject.Find ("MainMenuController").GetComponent<MainMenuBtns> ();
+		// OnSetNextGame gives the Loader the English list; keep the one Loader.Start chose for the
+		// language.
+		Loader loader = GameObject.Find ("Loader").GetComponent<Loader> ();
+		TextAsset file = loader.file;
 		if (PlayerPrefs.GetString ("kindGame") == "journey") {
 			if (PlayerPrefs.GetInt ("currentLevel") + 1 >= menuBtns.totalNumLevels) {
 				OnQuit ();
@@ -318,6 +322,7 @@ public class GamePlayController : MonoBehaviour {
 		} else {
 			menuBtns.OnSetNextGame (PlayerPrefs.GetInt ("currentLevel"));
 		}
+		loader.file = file;
 		restartGame ();
 	}
 

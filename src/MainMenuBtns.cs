@@ -174,8 +174,8 @@ public class MainMenuBtns : MonoBehaviour
 	public void GetTheValues(int getLevel)
 	{
 			
-		// gridSize is read here and used later by setupInstantGame; in the random instant branch
-		// "size" is rewritten after this read, so that round uses the size stored before it.
+		// gridSize is read here and used later by setupInstantGame; the random instant branch sets
+		// it again with the size it draws.
 		gridSize = PlayerPrefs.GetInt ("size"); // get the grid size (0 - small , 1 - medium, 2 - large, 3 - xlarge, 4 - xxlarge);
 		wordVariables[0].SetActive (false);
 		wordVariables[1].SetActive (false);
@@ -362,6 +362,7 @@ public class MainMenuBtns : MonoBehaviour
 				randomType = Random.Range(0, 4); //0 - normal, 1 - blitz, 2 - shuffle, 3 - rush game
 				
 				PlayerPrefs.SetInt("size", randomSize);
+				gridSize = randomSize;
 				PlayerPrefs.SetInt("words", randomWords); 
 				PlayerPrefs.SetInt("difficulty", randomDifficulty); 
 				PlayerPrefs.SetInt("type", randomType);

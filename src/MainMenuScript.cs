@@ -1128,9 +1128,10 @@ public class MainMenuScript : MonoBehaviour {
 			} 
 		} 
 		
-		// The menu is translated again and reset to the journey tab. The calendar group is hidden
-		// once more after journeyFunction to be sure it stays closed.
+		// The menu and the game are translated again and the menu reset to the journey tab. The
+		// calendar group is hidden once more after journeyFunction to be sure it stays closed.
 		GameObject.Find ("LanguageScript").gameObject.GetComponent<LanguageScript> ().translateMenu ();
+		GameObject.Find ("LanguageScript").gameObject.GetComponent<LanguageScript> ().translateGame ();
 		journeyFunction ();
 		calendarGroup.SetActive (false);
 	}
