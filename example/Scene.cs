@@ -88,9 +88,10 @@ public static partial class Scene {
 		Loader loader = Add<Loader>("Loader");
 		LanguageScript lang = Add<LanguageScript>("LanguageScript");
 		JourneyMenuScript journey = Add<JourneyMenuScript>("JourneyMenuScript");
-		PopUpScript pop = Add<PopUpScript>("PopUpsScript");
 		MainMenuBtns ctrl = Add<MainMenuBtns>("MainMenuController");
 		MainMenuScript mms = Add<MainMenuScript>("MainMenuScript");
+		// After MainMenuScript, whose Start hides the banner that a first start shows.
+		PopUpScript pop = Add<PopUpScript>("PopUpsScript");
 		SettingControllerScript setting = Add<SettingControllerScript>("SettingControllerScript");
 		Add<MainMenuExit>("MainMenuExit");
 		Add<StartAppBackPlugin>("StartAppBackPlugin");

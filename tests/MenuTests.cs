@@ -111,6 +111,7 @@ public class MenuTests {
 		Assert.Equal("portuguese", PlayerPrefs.GetString("language"));
 		Assert.Equal(new[] { "portuguese", "english", "spanish" }, Game.Get<MainMenuScript>("MainMenuScript").flags.Select(f => Sprite(f)));
 		Assert.Equal("prêmios", Game.Text(GameObject.Find("AwardsTab").transform.Find("Text").gameObject));
+		Assert.Equal("tempo", Game.Text(Game.Get<LanguageScript>("LanguageScript").gameObjects[1]));
 		string list = Game.Do("call JourneyMenuScript OnClickLevels 0", "texts");
 		Assert.Contains("Level1/levelText: Nivel 1", list);
 		Assert.Contains("Level1/bestTime: melhor tempo 00:00", list);

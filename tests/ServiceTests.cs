@@ -78,6 +78,16 @@ public class ServiceTests {
 	}
 
 	[Fact]
+	public void BannerShowsWithTheFirstTutorialAndATabHidesIt() {
+		Game.Launch();
+		Assert.True(Advertisement.Banner.shown);
+		Game.Do("call MainMenuScript awardsFunction");
+		Assert.False(Advertisement.Banner.shown);
+		Game.Launch(fresh: false);
+		Assert.False(Advertisement.Banner.shown);
+	}
+
+	[Fact]
 	public void ShownCertificateReportsItsAchievement() {
 		// Found in well under a minute: the speedy award of normal mode, certificate 13.
 		FinishFirstLevel();
