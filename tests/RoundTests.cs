@@ -196,20 +196,19 @@ public class RoundTests {
 		Assert.True(Game.Active("JourneyLevels"));
 	}
 
-	// Job 9: an instant round with the chosen options, then a random one, each played to its end.
+	// Job 9: a random instant round draws its options and is played to its end (the chosen
+	// options are ServiceTests'); its grid is the size it drew, not the one stored before.
 	[Fact]
-	public void InstantChosenAndRandomRounds() {
+	public void RandomInstantRound() {
 		Game.Launch();
-		Game.Do("call LanguageScript chooseLanguage 0", "call MainMenuScript instantFunction", "call InstantGroup setSize 1",
-			"call InstantGroup setWords 2", "call InstantGroup setDifficulty 0", "call InstantGroup setType 0", "call MainMenuController Play 0", "wait 1");
-		Assert.Equal("10x10", Pref("grid"));
-		Assert.Equal(8, Game.WordsLeft().Length);
-		Game.FindAll();
-		Assert.True(Game.Active("LevelCompletePopUp"));
-		Game.Do("call GamePlayController OnQuit", "wait 1", "call MainMenuController Play 1", "wait 1");
+		Game.Do("call LanguageScript chooseLanguage 0", "call MainMenuScript instantFunction", "call InstantGroup setSize 4",
+			"call MainMenuController Play 1", "wait 1");
+		int side = 8 + 2 * Game.Int("size");
+		Assert.NotEqual(4, Game.Int("size"));
+		Assert.Equal(side + "x" + side, Pref("grid"));
 		Assert.Equal(Game.Int("wordCount"), Game.WordsLeft().Length);
 		Game.FindAll();
 		Assert.True(Game.Active("LevelCompletePopUp"));
-		Assert.Equal(10, Game.Int("totalChalk"));
+		Assert.Equal(5, Game.Int("totalChalk"));
 	}
 }
