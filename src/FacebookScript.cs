@@ -68,7 +68,7 @@ public class FacebookScript : MonoBehaviour
         if (PlayerPrefs.GetString("kindGame") == "journey")
         {
             FacebookDelegate<IShareResult> delegated = OnShare;
-            // Level and pack come from PlayerPrefs, and a missing key reads as 0 or an empty
+            // Level and pack come from PlayerPrefs, and a missing key reads as level 1 or an empty
             // string, which then shows in the post.
             FB.ShareLink(new System.Uri("https://play.google.com/store/apps/details?id=com.meldaren.wordrockergame"), "Word Rocker", "Level complete in #wordRocker! I have finished the level " + (PlayerPrefs.GetInt("currentLevel") + 1) + " of the pack " + PlayerPrefs.GetString("category").ToLower() + " in " + PlayerPrefs.GetString("gameTime") + ". Are you as good as me?", null, delegated);
         }

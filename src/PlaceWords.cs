@@ -33,13 +33,9 @@ public class PlaceWords : MonoBehaviour {
 	/// </summary>
 	public List<string> GetDictionay() {
 		string set = "all";
-		if (PlayerPrefs.GetString ("kindGame") == "leaderboard") {
-			row = PlayerPrefs.GetInt ("leaderboardRow");
-			col = PlayerPrefs.GetInt ("leaderboardCol");
-		} else {
-			row = GetComponent<Board> ().mainSetupboard.row;
-			col = GetComponent<Board> ().mainSetupboard.col;
-		}
+		// Board has just read the round's size (Get_Grid_Size or Get_Grid_Size2).
+		row = GetComponent<Board> ().GridRow;
+		col = GetComponent<Board> ().GridCol;
 		if (PlayerPrefs.GetString ("kindGame") == "journey") {
 			set = PlayerPrefs.GetString ("journeyDirection");
 		} else if (PlayerPrefs.GetString ("kindGame") == "instant") {
@@ -57,7 +53,7 @@ public class PlaceWords : MonoBehaviour {
 
 		List<string> pool = new List<string> ();
 		foreach (string word in Loader.dictionary) {
-			if (word != string.Empty && !pool.Contains (word)) {
+			if (!pool.Contains (word)) {
 				pool.Add (word);
 			}
 		}

@@ -178,7 +178,7 @@ public class PositionFinder  {
 			int mrows = GRID_ROW_SIZE;
 			int mCols = GRID_COL_SIZE - wordLength;
 			for (int row = 0; row < mrows; row++) {
-				for (int col = wordLength - 1; col < GRID_COL_SIZE; col++) {
+				for (int col = GRID_COL_SIZE - mCols - 1; col < GRID_COL_SIZE; col++) {
 					mPlaces.Add(new Vector2(row, col));
 				}
 			}

@@ -55,7 +55,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) { }
 		internal GameObject(string name, bool root)
 		{
@@ -155,7 +154,6 @@ namespace UnityEngine
 		Vector3 localScl = new Vector3(1, 1, 1);
 
 		public Transform parent { get { return parentT; } set { SetParent(value, true); } }
-		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			if (p == parentT) return;
@@ -187,8 +185,6 @@ namespace UnityEngine
 		static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
 		static Vector3 Divide(Vector3 a, Vector3 b) { return new Vector3(Div(a.x, b.x), Div(a.y, b.y), Div(a.z, b.z)); }
 
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 		public Transform FindChild(string n) { return Find(n); }
 		public Transform Find(string n)
@@ -258,7 +254,6 @@ namespace UnityEngine
 		{
 			Host.invokes.Add(new Host.Call { owner = this, method = methodName, due = Host.now + time, rate = repeatRate });
 		}
-		public void CancelInvoke() { CancelInvoke(null); }
 		public void CancelInvoke(string methodName)
 		{
 			foreach (Host.Call c in Host.invokes)
@@ -268,7 +263,6 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time;
 		public static float deltaTime = Host.FrameSeconds;
 		public static float timeScale = 1;
 	}
@@ -417,7 +411,6 @@ namespace UnityEngine
 
 			Time.deltaTime = FrameSeconds * Time.timeScale;
 			now += Time.deltaTime;
-			Time.time = (float)now;
 
 			FlushDestroys();
 			if (loadPending) LoadScene();

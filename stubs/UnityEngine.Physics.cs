@@ -16,7 +16,6 @@ namespace UnityEngine
 	public class SphereCollider : Collider
 	{
 		public float radius = 0.5f;
-		public Vector3 center;
 	}
 
 	// Each frame something moved or changed, overlapping pairs where one side is a trigger are
@@ -46,9 +45,9 @@ namespace UnityEngine
 			for (int i = 0; i < n; i++) {
 				SphereCollider s = live[i];
 				Vector3 scale = s.transform.lossyScale, p = s.transform.position;
-				x[i] = p.x + scale.x * s.center.x;
-				y[i] = p.y + scale.y * s.center.y;
-				z[i] = p.z + scale.z * s.center.z;
+				x[i] = p.x;
+				y[i] = p.y;
+				z[i] = p.z;
 				r[i] = s.radius * Math.Max(Math.Abs(scale.x), Math.Abs(scale.y));
 				max = Math.Max(max, r[i]);
 				byId[s.id] = s;

@@ -123,7 +123,6 @@ namespace UnityEngine
 
 		public static Object Load(string path, Type type)
 		{
-			if (type == typeof(TextAsset)) return Load(path);
 			if (type != typeof(Sprite)) return null;
 			if (!sprites.TryGetValue(path, out Sprite s)) sprites[path] = s = new Sprite { name = path };
 			return s;
@@ -138,17 +137,8 @@ namespace UnityEngine
 
 	public class Renderer : Behaviour
 	{
-		public Material sharedMaterial = new Material();
-		Material own;
-		// Like Unity, reading material gives this renderer its own copy of the shared one.
-		public Material material
-		{
-			get {
-				if (own == null) own = sharedMaterial = new Material { name = sharedMaterial?.name, color = sharedMaterial?.color ?? Color.white };
-				return own;
-			}
-			set { own = sharedMaterial = value; }
-		}
+		// A property, so an Instantiate copy gets a material of its own.
+		public Material material { get; set; } = new Material();
 	}
 
 	public class SpriteRenderer : Renderer
@@ -196,7 +186,6 @@ namespace UnityEngine
 	{
 		static HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(15) };
 		Task task;
-		public string text = "";
 		public string error;
 
 		public WWW(string url) { task = Get(url); }
@@ -204,14 +193,12 @@ namespace UnityEngine
 		{
 			try {
 				using (HttpResponseMessage response = await client.GetAsync(url)) {
-					text = await response.Content.ReadAsStringAsync();
 					if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
 				}
 			}
 			catch (Exception e) { error = e.Message; }
 		}
 
-		public bool isDone { get { return task.IsCompleted; } }
 		internal void Wait() { task.Wait(); }
 		public static string EscapeURL(string s) { return System.Web.HttpUtility.UrlEncode(s); }
 	}
@@ -221,7 +208,6 @@ namespace UnityEngine.SceneManagement
 {
 	public static class SceneManager
 	{
-		public static void LoadScene(string sceneName) { Host.RequestLoad(); }
 		public static void LoadScene(int sceneBuildIndex) { Host.RequestLoad(); }
 	}
 }

@@ -29,29 +29,6 @@ public class BoardTests {
 			"call MainMenuController Play 0", "wait 1");
 	}
 
-	/// <summary>Every place the word reads on the board ("_" reads as any letter): start row and
-	/// column, direction and the cells as shown.</summary>
-	static List<(int r, int c, string dir, string cells)> Lines(string word) {
-		string[][] rows = Game.Rows().Reverse().Select(r => r.Split(' ')).ToArray();
-		var lines = new List<(int, int, string, string)>();
-		for (int r = 0; r < rows.Length; r++)
-			for (int c = 0; c < rows[r].Length; c++)
-				for (int dr = -1; dr <= 1; dr++)
-					for (int dc = -1; dc <= 1; dc++) {
-						string cells = "";
-						for (int k = 0; k < word.Length && (dr != 0 || dc != 0); k++) {
-							int rr = r + dr * k, cc = c + dc * k;
-							if (rr < 0 || cc < 0 || rr >= rows.Length || cc >= rows[rr].Length
-								|| rows[rr][cc] != "_" && rows[rr][cc].ToLower() != word[k].ToString())
-								break;
-							cells += rows[rr][cc];
-						}
-						if (cells.Length == word.Length)
-							lines.Add((r, c, (dc > 0 ? "R" : dc < 0 ? "L" : "") + (dr > 0 ? "U" : dr < 0 ? "D" : ""), cells));
-					}
-		return lines;
-	}
-
 	[Fact]
 	public void SwipeInEachOfEightDirectionsFindsTheListedWordOnItsLine() {
 		HashSet<string> swiped = new HashSet<string>();
@@ -133,7 +110,7 @@ public class BoardTests {
 			string[] words = Game.WordsLeft();
 			Assert.Equal(Game.Int("wordCount"), words.Distinct().Count());
 			foreach (string word in words) {
-				List<string> dirs = Lines(word).Select(l => l.dir).Intersect(allowed.Split(' ')).ToList();
+				List<string> dirs = Game.Lines(word).Select(l => l.dir).Intersect(allowed.Split(' ')).ToList();
 				Assert.True(dirs.Count > 0, word + " lies in no allowed direction");
 				used.UnionWith(dirs);
 			}
@@ -146,7 +123,7 @@ public class BoardTests {
 	public void NumericBoardHoldsDigitsOnly() {
 		Journey("Numbers", 0);
 		Assert.All(Game.Rows(), row => Assert.Matches("^[0-9]( [0-9])*$", row));
-		Assert.All(Game.WordsLeft(), word => Assert.NotEmpty(Lines(word)));
+		Assert.All(Game.WordsLeft(), word => Assert.NotEmpty(Game.Lines(word)));
 	}
 
 	[Fact]
@@ -154,7 +131,7 @@ public class BoardTests {
 		Journey("Sports", 3);
 		string[] words = Game.WordsLeft();
 		Assert.Equal(words.Length, string.Concat(Game.Rows()).Count(ch => ch == '_'));
-		Assert.All(words, word => Assert.Contains(Lines(word), l => l.cells.Count(ch => ch == '_') == 1 && l.cells[0] != '_'));
+		Assert.All(words, word => Assert.Contains(Game.Lines(word), l => l.cells.Count(ch => ch == '_') == 1 && l.cells[0] != '_'));
 		// The hidden letter is still there to swipe.
 		Game.Do(Game.SwipeFor(words[0]), "wait 1");
 		Assert.Equal(1, Game.Board.wordsFound);
@@ -190,7 +167,7 @@ public class BoardTests {
 		Gem hinted = Assert.Single(Board.gems, flashing);
 		Assert.Equal(new Color32(252, 100, 100, 255), (Color32)hinted.GetComponent<SpriteRenderer>().color);
 		int at = Board.gems.IndexOf(hinted);
-		Assert.Contains(Lines(words[0]), l => l.r * Game.Board.GridCol + l.c == at);
+		Assert.Contains(Game.Lines(words[0]), l => l.r * Game.Board.GridCol + l.c == at);
 		Game.Do("wait 5");
 		Assert.Equal(Color.white, hinted.GetComponent<SpriteRenderer>().color);
 	}
@@ -207,7 +184,7 @@ public class BoardTests {
 		Assert.Equal(0, Game.Int("totalCoins"));
 		Assert.NotEqual(string.Concat(rows).ToLower(), string.Concat(Game.Rows()).ToLower());
 		Assert.Equal(left, Game.WordsLeft());
-		Assert.All(left, word => Assert.Contains(Lines(word), l => HV.Split(' ').Contains(l.dir)));
+		Assert.All(left, word => Assert.Contains(Game.Lines(word), l => HV.Split(' ').Contains(l.dir)));
 		Assert.Equal(1, Game.Board.wordsFound);
 		Game.FindAll();
 		Assert.Equal(4, Game.Board.wordsFound);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -94,29 +95,40 @@ static class Game {
 			.Select(l => l.Trim().Split(' ')[0].ToLower()).ToArray();
 	}
 
-	/// <summary>Where a word lies on the board: "swipe R1 C1 R2 C2" (row 0 at the bottom); a hidden
-	/// letter ("_") matches any letter.</summary>
-	public static string SwipeFor(string word) {
-		string[][] rows = Rows().Reverse().Select(r => r.Split(' ')).ToArray();
+	/// <summary>Every place the word reads on the board ("_" reads as any letter): start row and
+	/// column, direction and the cells as shown.</summary>
+	public static List<(int r, int c, string dir, string cells)> Lines(string word) {
+		string[][] rows = Game.Rows().Reverse().Select(r => r.Split(' ')).ToArray();
+		var lines = new List<(int, int, string, string)>();
 		for (int r = 0; r < rows.Length; r++)
 			for (int c = 0; c < rows[r].Length; c++)
 				for (int dr = -1; dr <= 1; dr++)
 					for (int dc = -1; dc <= 1; dc++) {
-						if (dr == 0 && dc == 0)
-							continue;
-						int k = 0;
-						for (; k < word.Length; k++) {
+						string cells = "";
+						for (int k = 0; k < word.Length && (dr != 0 || dc != 0); k++) {
 							int rr = r + dr * k, cc = c + dc * k;
-							if (rr < 0 || cc < 0 || rr >= rows.Length || cc >= rows[rr].Length)
+							if (rr < 0 || cc < 0 || rr >= rows.Length || cc >= rows[rr].Length
+								|| rows[rr][cc] != "_" && rows[rr][cc].ToLower() != word[k].ToString())
 								break;
-							string cell = rows[rr][cc];
-							if (cell != "_" && cell.ToLower() != word[k].ToString())
-								break;
+							cells += rows[rr][cc];
 						}
-						if (k == word.Length)
-							return "swipe " + r + " " + c + " " + (r + dr * (k - 1)) + " " + (c + dc * (k - 1));
+						if (cells.Length == word.Length)
+							lines.Add((r, c, (dc > 0 ? "R" : dc < 0 ? "L" : "") + (dr > 0 ? "U" : dr < 0 ? "D" : ""), cells));
 					}
-		throw new Exception(word + " is not on the board");
+		return lines;
+	}
+
+	/// <summary>The swipe command that spells the word on the board (row 0 at the bottom).</summary>
+	public static string SwipeFor(string word) {
+		var line = Lines(word).First();
+		int dr = line.dir.Contains('U') ? 1 : line.dir.Contains('D') ? -1 : 0;
+		int dc = line.dir.Contains('R') ? 1 : line.dir.Contains('L') ? -1 : 0;
+		int n = word.Length - 1;
+		return "swipe " + line.r + " " + line.c + " " + (line.r + dr * n) + " " + (line.c + dc * n);
+	}
+
+	public static string Texts() {
+		return Do("texts");
 	}
 
 	/// <summary>Swipes every word still to find.</summary>

@@ -11,10 +11,6 @@ using Xunit;
 /// </summary>
 public class MenuTests {
 
-	static string Texts() {
-		return Game.Do("texts");
-	}
-
 	static JourneyMenuScript Journey {
 		get { return Game.Get<JourneyMenuScript>("JourneyMenuScript"); }
 	}
@@ -61,13 +57,13 @@ public class MenuTests {
 
 		Relaunch();
 		Assert.All(firstShown, n => Assert.False(Game.Active(n), n));
-		Assert.Contains("JourneyTab/Text: viaje", Texts());
+		Assert.Contains("JourneyTab/Text: viaje", Game.Texts());
 		Assert.Equal("opened", Sprite(Journey.mainBtnLevel[1]));
 
 		Game.Do("call Database deleteValues");
 		Relaunch();
 		Assert.All(firstShown, n => Assert.True(Game.Active(n), n));
-		Assert.Contains("JourneyTab/Text: journey", Texts());
+		Assert.Contains("JourneyTab/Text: journey", Game.Texts());
 		Assert.Equal(0, Game.Int("AnimalsBought"));
 		Assert.Equal(0, Game.Int("totalChalk"));
 		Assert.Equal("locked0", Sprite(Journey.mainBtnLevel[1]));
@@ -98,15 +94,15 @@ public class MenuTests {
 	public void LanguageSwitchesMenuAndGameLabels() {
 		Game.Launch();
 		Game.Do("call LanguageScript chooseLanguage 1");
-		Assert.Contains("JourneyTab/Text: viaje", Texts());
+		Assert.Contains("JourneyTab/Text: viaje", Game.Texts());
 		Assert.Equal("mezclar", Game.Text(Game.Get<LanguageScript>("LanguageScript").gameObjects[0]));
 		// The flags: Spanish -> flag 1 Portuguese -> flag 1 English -> flag 2 Portuguese.
 		Game.Do("call MainMenuScript settingsFunction", "call MainMenuScript changeLanguage 1");
 		Assert.Equal("portuguese", PlayerPrefs.GetString("language"));
-		Assert.Contains("JourneyTab/Text: viagem", Texts());
+		Assert.Contains("JourneyTab/Text: viagem", Game.Texts());
 		Game.Do("call MainMenuScript settingsFunction", "call MainMenuScript changeLanguage 1");
 		Assert.Equal("english", PlayerPrefs.GetString("language"));
-		Assert.Contains("AwardsTab/Text: awards", Texts());
+		Assert.Contains("AwardsTab/Text: awards", Game.Texts());
 		Game.Do("call MainMenuScript settingsFunction", "call MainMenuScript changeLanguage 2");
 		Assert.Equal("portuguese", PlayerPrefs.GetString("language"));
 		Assert.Equal(new[] { "portuguese", "english", "spanish" }, Game.Get<MainMenuScript>("MainMenuScript").flags.Select(f => Sprite(f)));
@@ -141,7 +137,7 @@ public class MenuTests {
 		Game.Do("call MainMenuScript journeyFunction", "call JourneyMenuScript ShowCalendar");
 		Assert.True(Game.Active("CalendarPanel"));
 		Assert.Equal("leaderboard", PlayerPrefs.GetString("kindGame"));
-		Assert.Contains("CalendarPanel/CalendarText2: infinite rocky", Texts());
+		Assert.Contains("CalendarPanel/CalendarText2: infinite rocky", Game.Texts());
 		Game.Do("call JourneyMenuScript CloseCalendar");
 		Assert.False(Game.Active("CalendarPanel"));
 		Assert.Equal("journey", PlayerPrefs.GetString("kindGame"));
@@ -204,7 +200,7 @@ public class MenuTests {
 		Game.Do("call JourneyMenuScript OnClickLevels 1");
 		Assert.Equal(10, Game.Int("totalChalk"));
 		Assert.Equal(1, Game.Int("AnimalsBought"));
-		Assert.Contains("MAIN_MENU/Chalk: 10", Texts());
+		Assert.Contains("MAIN_MENU/Chalk: 10", Game.Texts());
 		Assert.Equal("opened", Sprite(Journey.mainBtnLevel[1]));
 		Assert.True(Journey.mainBtnLevel[1].transform.Find("letterImg").gameObject.activeSelf);
 		Assert.False(Game.Active("JourneyLevels"));

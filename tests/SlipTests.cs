@@ -9,10 +9,6 @@ using Xunit;
 /// </summary>
 public class SlipTests {
 
-	static string Texts() {
-		return Game.Do("texts");
-	}
-
 	// Issue 8 (1): the calendar guide shows the first time a level list is closed after the game
 	// instructions, and only then.
 	[Fact]
@@ -25,7 +21,7 @@ public class SlipTests {
 		Assert.True(Game.Active("JourneyLevels"));
 		Game.Do("call JourneyMenuScript OnCloseLevels");
 		Assert.True(Game.Active("CalendarGuide"));
-		Assert.Contains("CalendarGuide/CalendarGuideText: Come back everyday", Texts());
+		Assert.Contains("CalendarGuide/CalendarGuideText: Come back everyday", Game.Texts());
 		Game.Do("call PopUpsScript hideCalGuide", "call JourneyMenuScript OnClickLevels 0", "call JourneyMenuScript OnCloseLevels");
 		Assert.False(Game.Active("CalendarGuide"));
 	}
@@ -41,7 +37,7 @@ public class SlipTests {
 		while (GameObject.Find("CloseAwardBtn") != null)
 			Game.Do("click CloseAwardBtn");
 		Game.Do("call GamePlayController OnQuit", "call MainMenuScript awardsFunction");
-		string awards = Texts();
+		string awards = Game.Texts();
 		Assert.Contains("Award26/Percent: 100%", awards);
 		Assert.Contains("Award27/Percent: 0%", awards);
 		GameObject[] buttons = Game.Get<MainMenuScript>("MainMenuScript").awardsButtons;
