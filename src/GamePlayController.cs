@@ -29,6 +29,7 @@ public class GamePlayController : MonoBehaviour {
 	private Board board;
 	private Timer timer;
 	private MainMenuScript mainMenu;
+	private PopUpScript popUps;
 	private Text[] labels;
 	private Color wordColor;
 	private int rushTimer;
@@ -41,7 +42,15 @@ public class GamePlayController : MonoBehaviour {
 		board = GameObject.Find ("Board").GetComponent<Board> ();
 		timer = gameObject.GetComponent<Timer> ();
 		mainMenu = GameObject.Find ("MainMenuScript").GetComponent<MainMenuScript> ();
+		popUps = GameObject.Find ("PopUpsScript").GetComponent<PopUpScript> ();
 		wordColor = board.levelOneWords [0].color;
+	}
+
+	/// <summary>
+	/// Board ignores touches while the back key's exit pop-up or the pause pop-up is open.
+	/// </summary>
+	void Update() {
+		isExitEnable = popUps.exitPopUp.activeSelf || exitPopUp.activeSelf;
 	}
 
 	/// <summary>
@@ -67,7 +76,6 @@ public class GamePlayController : MonoBehaviour {
 			startRush ();
 		}
 
-		PopUpScript popUps = GameObject.Find ("PopUpsScript").GetComponent<PopUpScript> ();
 		if (PlayerPrefs.GetInt ("GameInstructions") == 0) {
 			PlayerPrefs.SetInt ("GameInstructions", 1);
 			popUps.gameInstructions ();
@@ -290,7 +298,7 @@ public class GamePlayController : MonoBehaviour {
 					mainMenu.letterLoverAwardFunction ();
 					letterPopUp.SetActive (true);
 					if (cat == "Beginning") {
-						GameObject.Find ("PopUpsScript").GetComponent<PopUpScript> ().showBeginningCompletePopUp ();
+						popUps.showBeginningCompletePopUp ();
 					}
 				}
 			}
@@ -299,7 +307,7 @@ public class GamePlayController : MonoBehaviour {
 		timeText.text = timer.GetTime ();
 		bestTimeText.text = (best / 60).ToString ("00") + ":" + (best % 60).ToString ("00");
 		chalkWonText.text = "+5";
-		GameObject.Find ("PopUpsScript").GetComponent<PopUpScript> ().showCertificates ();
+		popUps.showCertificates ();
 		levelCompletePopUp.SetActive (true);
 	}
 
@@ -350,13 +358,11 @@ public class GamePlayController : MonoBehaviour {
 	}
 
 	public void OnExitGame() {
-		isExitEnable = true;
 		Time.timeScale = 0;
 		exitPopUp.SetActive (true);
 	}
 
 	public void OnCloseExit() {
-		isExitEnable = false;
 		Time.timeScale = 1;
 		exitPopUp.SetActive (false);
 	}

@@ -26,6 +26,17 @@ public class RoundTests {
 		return Game.Text(GameObject.Find("Clock"));
 	}
 
+	// Issue 5 (2): no swipe counts while the exit pop-up (the back key's) is open.
+	[Fact]
+	public void ExitPopUpBlocksTheBoard() {
+		Journey(0, 0);
+		string word = Game.WordsLeft()[0];
+		Game.Do("key escape", Game.SwipeFor(word));
+		Assert.Equal(0, Game.Board.wordsFound);
+		Game.Do("call PopUpsScript hideExitPopUp", Game.SwipeFor(word));
+		Assert.Equal(1, Game.Board.wordsFound);
+	}
+
 	// Job 5 and issue 5 (1): the level's settings, the words of the category's list in the language.
 	[Fact]
 	public void PlaySetsTheLevelAndItsWords() {
