@@ -130,7 +130,8 @@ public static partial class Scene {
 		mms.emailString = "feedback@example.com";
 
 		// The menu's top bar, tabs and settings.
-		mms.coinsText = Label("Coins", menu);
+		// One coin count on the menu: Start and a paid pack refresh it as coinsText, a video as menuCoinsText.
+		mms.coinsText = mms.menuCoinsText = Label("Coins", menu);
 		mms.chalkText = journey.chalkText = Label("Chalk", menu);
 		mms.totalLettersText = Label("Letters", menu);
 		// Each tab holds its label and its two buttons, plain and highlighted ("Hi").
@@ -175,7 +176,6 @@ public static partial class Scene {
 			return box;
 		});
 		GameObject levels = mms.journeyLevels = journey.journeyPanel = Obj("JourneyLevels", journeyGroup, false);
-		GameObject categoryTitle = Label("CategoryTitle", levels);
 		GameObject levelLabel = Label("LevelLabel", levels);
 		GameObject backLevels = Label("BackLevels", levels);
 		GameObject scroll = Add<ScrollRect>("LevelScroll", levels).gameObject;
@@ -227,12 +227,11 @@ public static partial class Scene {
 			return a;
 		});
 
-		// Shop tab: four coin packs and the video, with its own coin label.
+		// Shop tab: four coin packs and the video.
 		GameObject shop = mms.shopGroup = Obj("ShopGroup", menu);
 		string[] packs = { "ShopSmall", "ShopNormal", "ShopBag", "ShopPile", "ShopVideo" };
 		lang.shopButtons = Many(5, i => Btn(packs[i], shop));
 		mms.rewardVidBtn = lang.shopButtons[4];
-		mms.menuCoinsText = Label("ShopCoins", shop);
 		lang.shopImages = Sprs("shop", 15);
 
 		// Menu pop-ups and tutorials.
@@ -242,6 +241,8 @@ public static partial class Scene {
 		pop.calendarGuide = Obj("CalendarGuide", menu, false);
 		lang.calendarInsObj = Label("CalendarGuideText", pop.calendarGuide);
 		pop.instructionsJourney = lang.journeyInstructions = Many(6, i => Label("JourneyGuide" + i, menu, false));
+		// The guide's copy of the Beginning box, with its name and "TAP HERE".
+		GameObject beginningName = Label("BeginningName", pop.instructionsJourney[4]);
 		GameObject tapHere = Label("TapHere", pop.instructionsJourney[4]);
 		pop.instructionsInstant = lang.instantInstructions = Many(2, i => Label("InstantGuide" + i, menu, false));
 		GameObject[] playRandom = { Label("PlayText", pop.instructionsInstant[0]), Label("RandomText", pop.instructionsInstant[0]),
@@ -268,7 +269,7 @@ public static partial class Scene {
 		mms.addedSecondsLeaderboard = Host.Prefab(Label("AddedSeconds", null));
 
 		lang.menuButtons = new[] { tabs[0], tabs[0], tabs[1], tabs[1], tabs[2], tabs[2], tabs[3], tabs[3], journeyTitle, instantTitle,
-			categoryTitle, beginningTitle, levelLabel, tapHere, pop.exitYesBtn.transform.Find("Text").gameObject,
+			beginningName, beginningTitle, levelLabel, tapHere, pop.exitYesBtn.transform.Find("Text").gameObject,
 			pop.exitNoBtn.transform.Find("Text").gameObject, exitQuestion, playRandom[0], playRandom[1], playRandom[2], playRandom[3] };
 		lang.categories = journey.mainBtnLevel;
 		lang.backButtons = new[] { backLevels, backCalendar };

@@ -198,7 +198,7 @@ public class Board : MonoBehaviour {
 	/// until stopShake restores the first gem's color.
 	/// </summary>
 	public void OnStartHint() {
-		if (GameObject.Find ("GamePlayController").GetComponent<GamePlayController> ().ExtensionPowerup("hint") == true && startHint == false) {
+		if (startHint == false && GameObject.Find ("GamePlayController").GetComponent<GamePlayController> ().ExtensionPowerup("hint") == true) {
 			GameObject.Find("MainMenuScript").GetComponent<MainMenuScript> ().powerUpAwardFunction ("hint");
 			GameObject.Find("MainMenuScript").GetComponent<MainMenuScript> ().wordHelperAwardFunction ();
 			// hitList holds only the gems created with letter number 2. The first of them that is
@@ -222,13 +222,16 @@ public class Board : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Restores the hinted gem after 5 seconds. It uses numSelect and hitList as they are at that
-	/// moment, so a board rebuilt in between changes which gem is restored.
+	/// Restores the hinted gem after 5 seconds, unless a shuffle has destroyed it, and frees the
+	/// next hint.
 	/// </summary>
 	IEnumerator stopShake () {
+		GameObject hinted = hitList [numSelect];
 		yield return new WaitForSeconds (5);
-		hitList [numSelect].GetComponent<SpriteRenderer> ().color = getColor;
-		hitList [numSelect].GetComponent<Animator> ().Play ("StopAnim");
+		if (hinted != null) {
+			hinted.GetComponent<SpriteRenderer> ().color = getColor;
+			hinted.GetComponent<Animator> ().Play ("StopAnim");
+		}
 		startHint = false;
 	}
 	

@@ -33,6 +33,7 @@ public class GamePlayController : MonoBehaviour {
 	private Text[] labels;
 	private Color wordColor;
 	private int rushTimer;
+	private int addedTime;
 
 	// Same order as JourneyMenuScript.mainBtnLevel; the index is what "GetLetter" stores.
 	string[] categories = { "Beginning", "Animals", "Sports", "TheOne", "Languages", "Mix", "Fruits", "House", "Numbers", "Trees", "Countries" };
@@ -69,6 +70,7 @@ public class GamePlayController : MonoBehaviour {
 		PlayerPrefs.SetString ("scene", "game");
 		mainMenu.gameCoinsText.GetComponent<Text> ().text = PlayerPrefs.GetInt ("totalCoins").ToString ();
 		resetLabels ();
+		addedTime = 0;
 		timer.StartTimer ();
 		board.statusOfGame (true);
 		rushText.gameObject.SetActive (PlayerPrefs.GetInt ("type") == 3);
@@ -139,13 +141,14 @@ public class GamePlayController : MonoBehaviour {
 		if (ExtensionPowerup ("stop")) {
 			mainMenu.powerUpAwardFunction ("stop");
 			mainMenu.wordHelperAwardFunction ();
-			StartCoroutine (stopClock ());
+			// The clock runs again 10 s after the last stop bought.
+			timer.stopTimeFunction (true);
+			CancelInvoke ("runClock");
+			Invoke ("runClock", 10);
 		}
 	}
 
-	IEnumerator stopClock() {
-		timer.stopTimeFunction (true);
-		yield return new WaitForSeconds (10);
+	void runClock() {
 		timer.stopTimeFunction (false);
 	}
 
@@ -238,6 +241,7 @@ public class GamePlayController : MonoBehaviour {
 			return;
 		}
 		if (PlayerPrefs.GetInt ("type") == 1) {
+			addedTime += 30;
 			timer.OnAddTime (30);
 			// OnAddTime leaves its flag up and a clock running; StartTimer takes the flag down
 			// without refilling the time, so the next round starts full and one clock runs.
@@ -264,11 +268,13 @@ public class GamePlayController : MonoBehaviour {
 		board.statusOfGame (false);
 		timer.StopTime ();
 		CancelInvoke ("rushTime");
-		PlayerPrefs.SetString ("gameTime", timer.GetTime ());
-		int elapsed = (int)timer.timer;
+		// The seconds played as the clock showed them; in blitz the clock shows the seconds left.
+		int elapsed = timer.GetRawCurrentTime ();
 		if (PlayerPrefs.GetInt ("type") == 1) {
-			elapsed = PlayerPrefs.GetInt ("timerLimit") - (int)timer.timer;
+			elapsed = PlayerPrefs.GetInt ("timerLimit") + addedTime - elapsed;
 		}
+		string played = (elapsed / 60).ToString ("00") + ":" + (elapsed % 60).ToString ("00");
+		PlayerPrefs.SetString ("gameTime", played);
 		mainMenu.wordMasterAwardFunction ();
 		mainMenu.nonStopAwardFunction (elapsed);
 		if (elapsed <= 60) {
@@ -276,15 +282,20 @@ public class GamePlayController : MonoBehaviour {
 		}
 		PlayerPrefs.SetInt ("totalChalk", PlayerPrefs.GetInt ("totalChalk") + 5);
 		PlayerPrefs.SetInt ("completedCategory", 0);
-		int best = elapsed;
+		// Instant best times are kept per mode, size, words and difficulty (keys made by Database).
+		string[] instantKeys = { "BTPlayInstant", "BTTimedInstant", "BTShuffleInstant", "BTQuickInstant" };
+		string bestKey = instantKeys [PlayerPrefs.GetInt ("type")] + "S" + PlayerPrefs.GetInt ("size") + "W" + PlayerPrefs.GetInt ("words") + "D" + PlayerPrefs.GetInt ("difficulty");
+		string cat = PlayerPrefs.GetString ("category");
+		int level = PlayerPrefs.GetInt ("currentLevel");
+		if (PlayerPrefs.GetString ("kindGame") == "journey") {
+			bestKey = "BTJourney" + cat + level;
+		}
+		if (elapsed < PlayerPrefs.GetInt (bestKey)) {
+			PlayerPrefs.SetInt (bestKey, elapsed);
+		}
+		int best = PlayerPrefs.GetInt (bestKey);
 
 		if (PlayerPrefs.GetString ("kindGame") == "journey") {
-			string cat = PlayerPrefs.GetString ("category");
-			int level = PlayerPrefs.GetInt ("currentLevel");
-			if (elapsed < PlayerPrefs.GetInt ("BTJourney" + cat + level)) {
-				PlayerPrefs.SetInt ("BTJourney" + cat + level, elapsed);
-			}
-			best = PlayerPrefs.GetInt ("BTJourney" + cat + level);
 			if (PlayerPrefs.GetInt ("Beaker" + cat + level) < 10) {
 				PlayerPrefs.SetInt ("Beaker" + cat + level, PlayerPrefs.GetInt ("Beaker" + cat + level) + 1);
 			}
@@ -304,7 +315,7 @@ public class GamePlayController : MonoBehaviour {
 			}
 		}
 
-		timeText.text = timer.GetTime ();
+		timeText.text = played;
 		bestTimeText.text = (best / 60).ToString ("00") + ":" + (best % 60).ToString ("00");
 		chalkWonText.text = "+5";
 		popUps.showCertificates ();

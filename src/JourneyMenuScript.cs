@@ -725,11 +725,13 @@ public class JourneyMenuScript : MonoBehaviour {
 
 
     /// <summary>
-    /// Returns to the category grid and hides both sub-panels, whichever was open.
+    /// Returns to the category grid and hides both sub-panels, whichever was open; back from the
+    /// calendar, the journey kind comes back as with CloseCalendar.
     /// </summary>
     public void BackToCategories()
     {
         GameObject.Find("MainMenuScript").GetComponent<MainMenuScript>().playClick();
+        PlayerPrefs.SetString("kindGame", "journey");
         categoryPanel.SetActive(true);
         calendarPanel.SetActive(false);
         journeyPanel.SetActive(false);

@@ -103,13 +103,11 @@ public class MainMenuScript : MonoBehaviour {
 			splashScreen.SetActive (false);
 		}
 
-		// instantFunction is only called when coming back from a game. On a fresh start with
-		// kindGame "instant", no tab is activated here.
+		// Every start opens the tab of the saved "kindGame"; coming back from a journey game also
+		// reopens its level list.
 		if (PlayerPrefs.GetString ("kindGame") == "instant") {
 
-			if (PlayerPrefs.GetString ("scene") == "game") {
-				instantFunction ();
-			}
+			instantFunction ();
 
 		} else if (PlayerPrefs.GetString ("kindGame") == "journey") {
 
@@ -121,18 +119,17 @@ public class MainMenuScript : MonoBehaviour {
 			}
 
 		} else if (PlayerPrefs.GetString ("kindGame") == "leaderboard") {
-			
-			if (PlayerPrefs.GetString ("scene") == "game") {
 
-				calendarFunction ();
-				calendarGroup.SetActive (true);
-				// A leaderboard run that was in progress when the game scene was left picks up its
-				// timer here. The calendar group is shown after calendarFunction, because that
-				// call hides it.
-				GameObject.Find ("TimerLeaderboard").GetComponent<TimerLeaderboard>().ContinueTimer (); 
+			// The calendar group is shown after calendarFunction, because that call hides it.
+			calendarFunction ();
+			calendarGroup.SetActive (true);
 
-			}
+		}
 
+		// A leaderboard countdown goes on across a scene load. TimerLeaderboard.timer is static, so
+		// after the app was closed it is 0 and the countdown ends at once, freeing the run.
+		if (PlayerPrefs.GetInt ("PressLeaderboard") == 1) {
+			GameObject.Find ("TimerLeaderboard").GetComponent<TimerLeaderboard>().ContinueTimer (); 
 		}
 
 

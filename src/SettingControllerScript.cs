@@ -52,6 +52,8 @@ public class SettingControllerScript : MonoBehaviour {
 			this.audioState = 0;
 			musicOff.SetActive(true);
 		}
+		// Saved now too, as a scene load reads "aq" again before any quit.
+		OnApplicationQuit();
 	}
 	
 	 void OnApplicationQuit() {

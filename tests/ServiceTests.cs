@@ -59,7 +59,7 @@ public class ServiceTests {
 		Game.Launch();
 		Game.Do("call MainMenuScript shopFunction", "call MainMenuScript loadRewardsVideo coins");
 		Assert.Equal(20, Game.Int("totalCoins"));
-		Assert.Equal("20", Label("ShopCoins"));
+		Assert.Equal("20", Label("Coins"));
 		Advertisement.videoReady = false;
 		Game.Do("call MainMenuScript loadRewardsVideo coins");
 		Advertisement.videoReady = true;

@@ -15,7 +15,8 @@ namespace CompleteProject
         public string bagCoins_Id = "consumable";
         public string pileCoins_Id = "consumable";
 
-        private string kProductIDConsumable =  "consumable";
+        // Static like the store controller, which reports every purchase to the first Purchaser.
+        private static string kProductIDConsumable =  "consumable";
 
 
         void Start()
