@@ -160,16 +160,29 @@ public class BoardTests {
 		Predicate<Gem> flashing = g => g.GetComponent<Animator>().state == "HintAnim2";
 		Game.Do("call Board OnStartHint");
 		Assert.DoesNotContain(Board.gems, flashing);
-		PlayerPrefs.SetInt("totalCoins", 15);
-		Game.Do("call Board OnStartHint");
-		Assert.Equal(5, Game.Int("totalCoins"));
-		Assert.Equal("5", Game.Text(GameObject.Find("GameCoins")));
+		PlayerPrefs.SetInt("totalCoins", 25);
+		// Issue 11 (3): a second hint while the first flashes is refused and costs nothing.
+		Game.Do("call Board OnStartHint", "call Board OnStartHint");
+		Assert.Equal(15, Game.Int("totalCoins"));
+		Assert.Equal("15", Game.Text(GameObject.Find("GameCoins")));
 		Gem hinted = Assert.Single(Board.gems, flashing);
 		Assert.Equal(new Color32(252, 100, 100, 255), (Color32)hinted.GetComponent<SpriteRenderer>().color);
 		int at = Board.gems.IndexOf(hinted);
 		Assert.Contains(Game.Lines(words[0]), l => l.r * Game.Board.GridCol + l.c == at);
 		Game.Do("wait 5");
 		Assert.Equal(Color.white, hinted.GetComponent<SpriteRenderer>().color);
+	}
+
+	// Issue 11 (4): a shuffle while a hint flashes leaves the hint's end working and the next hint free.
+	[Fact]
+	public void HintThenShuffleThenALaterHintFlashes() {
+		Journey("Beginning", 0);
+		foreach (string word in Game.WordsLeft().Take(2))
+			Game.Do(Game.SwipeFor(word), "wait 1");
+		PlayerPrefs.SetInt("totalCoins", 30);
+		Game.Do("call Board OnStartHint", "call Board shuffleFunction", "wait 6", "call Board OnStartHint");
+		Assert.Equal(0, Game.Int("totalCoins"));
+		Assert.Single(Board.gems, g => g.GetComponent<Animator>().state == "HintAnim2");
 	}
 
 	[Fact]

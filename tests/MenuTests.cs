@@ -52,6 +52,10 @@ public class MenuTests {
 		Game.Do("wait 4", "call LanguageScript chooseLanguage 1");
 		Assert.False(Game.Active("SplashScreen"));
 		Assert.False(Game.Active("LanguagePopUp"));
+		// Issue 12 (5): the tutorial's box shows the first box's name.
+		string guide4 = Game.Do("call PopUpsScript journeyInstructions", "call PopUpsScript journeyInstructions",
+			"call PopUpsScript journeyInstructions", "call PopUpsScript journeyInstructions", "texts");
+		Assert.Contains("JourneyGuide4/BeginningName: inicio", guide4);
 		PlayerPrefs.SetInt("totalChalk", 30);
 		Game.Do("call JourneyMenuScript OnClickLevels 1");
 
@@ -141,6 +145,11 @@ public class MenuTests {
 		Game.Do("call JourneyMenuScript CloseCalendar");
 		Assert.False(Game.Active("CalendarPanel"));
 		Assert.Equal("journey", PlayerPrefs.GetString("kindGame"));
+		// Issue 12 (1): a new start opens the tab it was left on.
+		Game.Do("call MainMenuScript instantFunction");
+		Relaunch();
+		for (int g = 0; g < groups.Length; g++)
+			Assert.Equal(g == 1, Game.Active(groups[g]));
 	}
 
 	// Job 3: the awards tab shows each award's share of its goal and a check once its
@@ -182,6 +191,11 @@ public class MenuTests {
 		Assert.False(music.isPlaying);
 		Assert.True(Game.Active("MusicOnBtn"));
 		Assert.False(Game.Active("MusicOffBtn"));
+		// Issue 12 (3): still off after a level is played and quit.
+		Game.Do("call JourneyMenuScript OnClickLevels 0", "call MainMenuController Play 0", "wait 1", "call GamePlayController OnQuit", "wait 1",
+			"call MainMenuScript settingsFunction");
+		Assert.False(Game.Get<AudioSource>("MusicAudio").isPlaying);
+		Assert.True(Game.Active("MusicOnBtn"));
 		Host.Quit();
 		Assert.Equal(0, Game.Int("aq"));
 		Relaunch();
@@ -221,6 +235,8 @@ public class MenuTests {
 		Game.Do("call JourneyMenuScript OnClickLevels 1");
 		Assert.True(Game.Active("JourneyLevels"));
 		Assert.Equal("Animals", PlayerPrefs.GetString("category"));
+		// Issue 12 (5): the first box's name is not the list's title.
+		Assert.DoesNotContain(": beginning", Game.Texts().Split('\n').Where(l => l.Contains("JourneyLevels/")));
 		GameObject[] levels = Journey.btnLevel;
 		Assert.Equal(10, levels.Count(b => b.activeSelf));
 		Assert.Equal(Enumerable.Range(1, 10).Select(i => "Level " + i), levels.Take(10).Select(b => Game.Text(b.transform.Find("levelText").gameObject)));
@@ -234,6 +250,8 @@ public class MenuTests {
 		Game.Do("call JourneyMenuScript ShowCalendar", "call JourneyMenuScript BackToCategories");
 		Assert.False(Game.Active("CalendarPanel"));
 		Assert.True(Game.Active("CategoryPanel"));
+		// Issue 12 (2): back from the calendar, a level is a journey level again.
+		Assert.Equal("journey", PlayerPrefs.GetString("kindGame"));
 	}
 
 	// Job 4: each box's letter sprite follows its finished levels (bands of 10, 15 and 20 levels).

@@ -70,6 +70,7 @@ public class RoundTests {
 		Assert.Equal(5, Game.Int("totalChalk"));
 		Assert.Equal(0, Game.Int("completedCategory"));
 		Assert.Equal(Clock(), Pref("gameTime"));
+		Assert.Equal(Clock(), Game.Text(GameObject.Find("Time")));
 		int best = Game.Int("BTJourneyBeginning0");
 		Assert.InRange(best, 20, 30);
 		Assert.Equal((best / 60).ToString("00") + ":" + (best % 60).ToString("00"), Game.Text(GameObject.Find("BestTime")));
@@ -84,7 +85,8 @@ public class RoundTests {
 		Assert.Equal(10, Game.Int("totalChalk"));
 	}
 
-	// Issue 5 (3): every power-up needs 10 coins; without them nothing changes.
+	// Issue 5 (3): every power-up needs 10 coins; without them nothing changes. Issue 11 (5): the
+	// clock stays stopped 10 s from the last stop bought.
 	[Fact]
 	public void PowerupRefusedWithoutCoins() {
 		Journey(0, 0);
@@ -92,13 +94,16 @@ public class RoundTests {
 		Game.Do("call Board shuffleFunction", "call GamePlayController OnStopPowerup", "wait 3");
 		Assert.Equal(rows, Game.Rows());
 		Assert.Equal("00:03", Clock());
-		PlayerPrefs.SetInt("totalCoins", 10);
-		Game.Do("call GamePlayController OnStopPowerup", "wait 5");
+		PlayerPrefs.SetInt("totalCoins", 20);
+		Game.Do("call GamePlayController OnStopPowerup", "wait 5", "call GamePlayController OnStopPowerup", "wait 9.5");
 		Assert.Equal(0, Game.Int("totalCoins"));
 		Assert.Equal("00:03", Clock());
+		Game.Do("wait 2");
+		Assert.NotEqual("00:03", Clock());
 	}
 
-	// Job 7, issue 5 (6): blitz stops at 0; a revive for 20 coins adds 30 seconds.
+	// Job 7, issue 5 (6): blitz stops at 0; a revive for 20 coins adds 30 seconds. Issue 11 (1):
+	// the time kept is the limit and the revive's seconds less those left, as the clock showed them.
 	[Fact]
 	public void BlitzTimesOutAndPaidReviveAddsTime() {
 		Journey(0, 1);
@@ -110,14 +115,17 @@ public class RoundTests {
 		Assert.False(Game.Active("GameOverPopUp"));
 		Assert.Equal(5, Game.Int("totalCoins"));
 		Assert.Equal("00:30", Clock());
-		Game.Do("wait 33");
-		Assert.True(Game.Active("GameOverPopUp"));
-		Game.Do("call GamePlayController OnReviveCoins");
-		Assert.True(Game.Active("GameOverPopUp"));
-		// The next round starts with the level's full time.
+		Game.FindAll();
+		int left = int.Parse(Clock().Split(':')[1]), played = 330 - left;
+		string time = (played / 60).ToString("00") + ":" + (played % 60).ToString("00");
+		Assert.Equal(new[] { time, time, time }, new[] { Pref("gameTime"), Game.Text(GameObject.Find("Time")), Game.Text(GameObject.Find("BestTime")) });
+		Assert.Equal(played, Game.Int("BTJourneyBeginning1"));
+		// The next round starts with the level's full time; a revive without the coins is refused.
 		Game.Do("call GamePlayController OnReplay", "wait 1.5");
-		Assert.False(Game.Active("GameOverPopUp"));
+		Assert.False(Game.Active("LevelCompletePopUp"));
 		Assert.Equal("05:00", Clock());
+		Game.Do("wait 301", "call GamePlayController OnReviveCoins");
+		Assert.True(Game.Active("GameOverPopUp"));
 	}
 
 	// Job 7, issue 5 (5): the rush word's countdown starts again with each word found, and ends the round at 0.
@@ -205,6 +213,24 @@ public class RoundTests {
 		Assert.False(Game.Active("GameOverPopUp"));
 		Game.Do("call GamePlayController OnNext", "wait 1");
 		Assert.True(Game.Active("JourneyLevels"));
+	}
+
+	// Issue 11 (2): an instant round keeps its lowest time under its mode, size, words and
+	// difficulty, and a slower replay shows it as the best time.
+	[Fact]
+	public void InstantBestTimeKeptOverASlowerReplay() {
+		Game.Launch();
+		Game.Do("call LanguageScript chooseLanguage 0", "call MainMenuScript instantFunction", "call InstantGroup setSize 1",
+			"call InstantGroup setType 2", "call MainMenuController Play 0", "wait 1.5");
+		Game.FindAll();
+		int best = Game.Int("BTShuffleInstantS1W0D0");
+		Assert.InRange(best, 1, 60);
+		Game.Do("call GamePlayController OnReplay", "wait 100");
+		Game.FindAll();
+		Assert.True(Game.Active("LevelCompletePopUp"));
+		Assert.Equal(best, Game.Int("BTShuffleInstantS1W0D0"));
+		Assert.Equal((best / 60).ToString("00") + ":" + (best % 60).ToString("00"), Game.Text(GameObject.Find("BestTime")));
+		Assert.StartsWith("01:4", Game.Text(GameObject.Find("Time")));
 	}
 
 	// Job 9: a random instant round draws its options and is played to its end (the chosen

@@ -141,6 +141,13 @@ public class ServiceTests {
 		Assert.True(Game.Active("GAME_PLAY"));
 		Game.Do("call MainMenuScript showLeaderboard");
 		Assert.Equal("ShowLeaderboardUI", Social.reported.Last());
+		// Issue 12 (1): closed during the countdown, the next start opens the calendar and the
+		// free run is not locked.
+		Game.Do("call GamePlayController OnQuit", "wait 1");
+		Game.Launch(fresh: false);
+		Assert.True(Game.Active("CalendarPanel"));
+		Game.Do("wait 1.5", "call MainMenuScript goCheck 0", "wait 1");
+		Assert.True(Game.Active("GAME_PLAY"));
 	}
 
 	[Fact]
@@ -177,6 +184,11 @@ public class ServiceTests {
 				Assert.Equal(total[pack], Game.Int("totalCoins"));
 			}
 			Assert.Equal("3250", Label("Coins"));
+			// Issue 12 (4, 5): after a level and quit, the menu still shows them and a pack pays.
+			Game.Do("call JourneyMenuScript OnClickLevels 0", "call MainMenuController Play 0", "wait 1", "call GamePlayController OnQuit", "wait 1");
+			Assert.Equal("3250", Label("Coins"));
+			Game.Do("call Purchaser BuyConsumable 0");
+			Assert.Equal("3325", Label("Coins"));
 		} finally {
 			UnityPurchasing.testPays = false;
 		}
