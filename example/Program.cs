@@ -92,8 +92,6 @@ public static class Commands {
 	// Moved to where Board's rules (TouchAngle, AddLetters) stop at the end gem, Ended.
 	static void Swipe(int r1, int c1, int r2, int c2) {
 		int dr = Math.Sign(r2 - r1), dc = Math.Sign(c2 - c1);
-		if (r1 != r2 && c1 != c2 && Math.Abs(r2 - r1) != Math.Abs(c2 - c1))
-			throw new Exception("not one of the eight directions");
 		Board board = Active("Board").GetComponent<Board>();
 		Gem start = Gem(board, r1, c1), end = Gem(board, r2, c2);
 		float s = Math.Abs(Gem(board, 0, 1).xCoor - Gem(board, 0, 0).xCoor);
@@ -106,6 +104,11 @@ public static class Commands {
 			float d = Math.Abs(y - start.yCoor);
 			x = start.xCoor + dc * d;
 			y = start.yCoor + dr * d;
+		}
+		// Off the eight directions the finger stops on the end gem.
+		if (dr != 0 && dc != 0 && Math.Abs(r2 - r1) != Math.Abs(c2 - c1)) {
+			x = end.xCoor;
+			y = end.yCoor;
 		}
 		Touch(TouchPhase.Began, start.xCoor, start.yCoor);
 		Touch(TouchPhase.Moved, x, y);

@@ -742,7 +742,7 @@ public class Board : MonoBehaviour {
 				finishedChalkSound [countChalkSound] = true;
 			}
 			activateUp ();
-		} else if (angle < -167.5f || angle > 167.5f) {
+		} else if (angle < -157.5f || angle > 157.5f) {
 			
 			deavtivateAllSelectoion();
 			matchList = new List<Gem>();
@@ -849,7 +849,7 @@ public class Board : MonoBehaviour {
 			activateUpRight ();
 			
 			
-		} else if (angle > 112.5f && angle < 167.5f) {
+		} else if (angle > 112.5f && angle < 157.5f) {
 			
 			deavtivateAllSelectoion();
 			matchList = new List<Gem>();
@@ -919,7 +919,7 @@ public class Board : MonoBehaviour {
 				finishedChalkSound [countChalkSound] = true;
 			}
 			activateDownRight ();
-		} else if (angle < -112.5f && angle > -167.5f) {
+		} else if (angle < -112.5f && angle > -157.5f) {
 			
 			deavtivateAllSelectoion();
 			matchList = new List<Gem>();
@@ -978,12 +978,13 @@ public class Board : MonoBehaviour {
 		StartCoroutine (stopWrongAnim ());
 	}
 	/// <summary>
-	/// Runs 4 seconds later on whatever matchList holds then. It is cleared right after
-	/// shakeLetters is called, so a new swipe made within those 4 seconds is what gets rescaled.
+	/// Rescales the gems of the wrong swipe 4 seconds later; matchList is cleared right after
+	/// shakeLetters, so they are kept here.
 	/// </summary>
 	IEnumerator stopWrongAnim() {
+		List<Gem> shaken = new List<Gem> (matchList);
 		yield return new WaitForSeconds (4);
-		foreach (Gem matchListElement in matchList) {
+		foreach (Gem matchListElement in shaken) {
 			if (matchListElement != null) {
 				matchListElement.transform.localScale = new Vector3(0.3f, 0.3f, 0);
 			}

@@ -80,7 +80,7 @@ public class LanguageScript : MonoBehaviour
                                 "Use ROCKYS to open new boxes. Get them by playing boards!",
                                 "Play levels to obtain LIMESTONE to fill the letters. Complete the alphabet",
                                 "Use rockys to open the boxes. I already opened this one for you, so TAP on this box to start the fun!",
-                                "Let's start the final level. TAP the button!" };
+                                "Let's start the first level. TAP the button!" };
     string[] spanishJourneyInstructions = { "¡Bienvenido! Mi nombre es ROCKY y voy a enseñarte algunas cosas",
                                 "VIAJE & INSTANTÁNEO. Dos modos de juego para disfrutar!",
                                 "Utilice ROCKYS para abrir nuevas cajas. ¡Consígalos jugando tablas!",

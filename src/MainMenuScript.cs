@@ -252,6 +252,7 @@ public class MainMenuScript : MonoBehaviour {
 		if (PlayerPrefs.GetString ("scene") != "game") {
 			playClick();
 		}
+		PlayerPrefs.SetString ("scene", "menu");
 
 		hasStarted = true;
 

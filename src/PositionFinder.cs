@@ -30,10 +30,12 @@ public class PositionFinder  {
 	{
 		GRID_ROW_SIZE = rowSize;
 		GRID_COL_SIZE = colSize;
+		possiblePositions = new int[rowSize, colSize];
 	}
 
 	public void Referesh(){
 		referesh = true;
+		checkedPlaces = 0;
 	}
 
 	public Vector2 Get_Possible_Position(string direction, string word) {
@@ -46,6 +48,8 @@ public class PositionFinder  {
 		int mY = -1;
 
 		if (direction == "RIGHT") {
+			mX = UnityEngine.Random.Range (0, GRID_ROW_SIZE);
+			mY = UnityEngine.Random.Range (0, maxY+1);
 			if(checkedPlaces <= GRID_ROW_SIZE * (maxY +1)){
 				checkedPlaces ++;
 				if(possiblePositions[mX,mY] != 1){
@@ -59,7 +63,7 @@ public class PositionFinder  {
 			}
 		} else if (direction == "LEFT") {
 			mX = UnityEngine.Random.Range (0, GRID_ROW_SIZE);
-			mY = UnityEngine.Random.Range (maxY-1, GRID_COL_SIZE);
+			mY = UnityEngine.Random.Range (GRID_COL_SIZE - maxY - 1, GRID_COL_SIZE);
 			if(checkedPlaces <= GRID_ROW_SIZE * (maxY +1)){
 				checkedPlaces ++;
 				if(possiblePositions[mX,mY] != 1){
@@ -86,7 +90,7 @@ public class PositionFinder  {
 				return new Vector2 (-1, -1);
 			}
 		} else if (direction == "DOWN") {
-			mX = UnityEngine.Random.Range (maxX-1, GRID_ROW_SIZE);
+			mX = UnityEngine.Random.Range (GRID_ROW_SIZE - maxX - 1, GRID_ROW_SIZE);
 			mY = UnityEngine.Random.Range (0, GRID_COL_SIZE);
 			if(checkedPlaces <= (maxX+1) * GRID_COL_SIZE){
 				checkedPlaces ++;
@@ -115,7 +119,7 @@ public class PositionFinder  {
 			}
 			
 		} else if (direction == "RIGHT_DOWN") {
-			mX = UnityEngine.Random.Range (maxX-1, GRID_ROW_SIZE);
+			mX = UnityEngine.Random.Range (GRID_ROW_SIZE - maxX - 1, GRID_ROW_SIZE);
 			mY = UnityEngine.Random.Range (0, maxY+1);
 			if(checkedPlaces <= (maxX+1) * (maxY+1)){
 				checkedPlaces ++;
@@ -131,7 +135,7 @@ public class PositionFinder  {
 			
 		} else if (direction == "LEFT_UP") {
 			mX = UnityEngine.Random.Range (0, maxX+1);
-			mY = UnityEngine.Random.Range (maxY-1, GRID_COL_SIZE);
+			mY = UnityEngine.Random.Range (GRID_COL_SIZE - maxY - 1, GRID_COL_SIZE);
 			if(checkedPlaces <= (maxX+1) * (maxY+1)){
 				checkedPlaces ++;
 				if(possiblePositions[mX,mY] != 1){
@@ -145,8 +149,8 @@ public class PositionFinder  {
 			}
 			
 		} else if (direction == "LEFT_DOWN") {
-			mX = UnityEngine.Random.Range (maxX-1, GRID_ROW_SIZE);
-			mY = UnityEngine.Random.Range (maxY-1, GRID_COL_SIZE);
+			mX = UnityEngine.Random.Range (GRID_ROW_SIZE - maxX - 1, GRID_ROW_SIZE);
+			mY = UnityEngine.Random.Range (GRID_COL_SIZE - maxY - 1, GRID_COL_SIZE);
 			if(checkedPlaces <= (maxX+1) * (maxY+1)){
 				checkedPlaces ++;
 				if(possiblePositions[mX,mY] != 1){

@@ -39,6 +39,9 @@ public class BoardTests {
 				string swipe = Game.SwipeFor(word);
 				int[] p = swipe.Split(' ').Skip(1).Select(int.Parse).ToArray();
 				int dr = Math.Sign(p[2] - p[0]), dc = Math.Sign(p[3] - p[1]);
+				// Issue 16 (1): a leftward word swiped to a row beside its end, about 160 degrees, reads left.
+				if (dr == 0 && dc < 0 && word.Length is 4 or 5)
+					swipe = "swipe " + p[0] + " " + p[1] + " " + (p[0] > 0 ? p[0] - 1 : 1) + " " + p[3];
 				Game.Do(swipe, "wait 1");
 				// The gems along the line are the ones found (upper case), the label turns green, it counts.
 				string[][] rows = Game.Rows().Reverse().Select(r => r.Split(' ')).ToArray();
@@ -145,6 +148,10 @@ public class BoardTests {
 		Assert.Equal("WrongAnim", Board.gems[0].GetComponent<Animator>().state);
 		Assert.Equal("WrongAnim", Board.gems[1].GetComponent<Animator>().state);
 		Assert.NotEqual("WrongAnim", Board.gems[2].GetComponent<Animator>().state);
+		// Issue 16 (4): 4 s on, the shaken gems are rescaled, even with the swipe list cleared.
+		Game.Do("wait 4");
+		Assert.Equal(0.3f, Board.gems[1].transform.localScale.x);
+		Assert.Equal(1.1f, Board.gems[2].transform.localScale.x);
 		Assert.Equal(0, Game.Board.wordsFound);
 		Assert.Equal(words, Game.WordsLeft());
 		Assert.Equal(rows, Game.Rows());

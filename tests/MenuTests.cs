@@ -203,6 +203,9 @@ public class MenuTests {
 		Game.Do("call MainMenuScript settingsFunction", "call SettingControllerScript OnSetMusic 0");
 		Assert.True(Game.Get<AudioSource>("MusicAudio").isPlaying);
 		Assert.True(Game.Active("MusicOffBtn"));
+		// Issue 16 (7): back from an instant round the menu plays its own music.
+		Game.Do("call MainMenuScript instantFunction", "call MainMenuController Play 0", "wait 1", "call GamePlayController OnQuit", "wait 1");
+		Assert.Equal("menuMusic", Game.Get<AudioSource>("MusicAudio").clip.name);
 	}
 
 	// Job 4: a locked box opens for its chalk price and counts as bought; without the chalk the
