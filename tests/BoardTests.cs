@@ -5,8 +5,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The board: gems and their neighbours (issue 3), the puzzle PlaceWords makes (issue 4) and finding
-/// words with the hint and the shuffle (job 6).
+/// The board: gems and their neighbours, the puzzle PlaceWords makes and finding
+/// words with the hint and the shuffle.
 /// </summary>
 public class BoardTests {
 
@@ -39,7 +39,7 @@ public class BoardTests {
 				string swipe = Game.SwipeFor(word);
 				int[] p = swipe.Split(' ').Skip(1).Select(int.Parse).ToArray();
 				int dr = Math.Sign(p[2] - p[0]), dc = Math.Sign(p[3] - p[1]);
-				// Issue 16 (1): a leftward word swiped to a row beside its end, about 160 degrees, reads left.
+				// A leftward word swiped to a row beside its end, about 160 degrees, reads left.
 				if (dr == 0 && dc < 0 && word.Length is 4 or 5)
 					swipe = "swipe " + p[0] + " " + p[1] + " " + (p[0] > 0 ? p[0] - 1 : 1) + " " + p[3];
 				Game.Do(swipe, "wait 1");
@@ -148,7 +148,7 @@ public class BoardTests {
 		Assert.Equal("WrongAnim", Board.gems[0].GetComponent<Animator>().state);
 		Assert.Equal("WrongAnim", Board.gems[1].GetComponent<Animator>().state);
 		Assert.NotEqual("WrongAnim", Board.gems[2].GetComponent<Animator>().state);
-		// Issue 16 (4): 4 s on, the shaken gems are rescaled, even with the swipe list cleared.
+		// 4 s on, the shaken gems are rescaled, even with the swipe list cleared.
 		Game.Do("wait 4");
 		Assert.Equal(0.3f, Board.gems[1].transform.localScale.x);
 		Assert.Equal(1.1f, Board.gems[2].transform.localScale.x);
@@ -168,7 +168,7 @@ public class BoardTests {
 		Game.Do("call Board OnStartHint");
 		Assert.DoesNotContain(Board.gems, flashing);
 		PlayerPrefs.SetInt("totalCoins", 25);
-		// Issue 11 (3): a second hint while the first flashes is refused and costs nothing.
+		// A second hint while the first flashes is refused and costs nothing.
 		Game.Do("call Board OnStartHint", "call Board OnStartHint");
 		Assert.Equal(15, Game.Int("totalCoins"));
 		Assert.Equal("15", Game.Text(GameObject.Find("GameCoins")));
@@ -180,7 +180,7 @@ public class BoardTests {
 		Assert.Equal(Color.white, hinted.GetComponent<SpriteRenderer>().color);
 	}
 
-	// Issue 11 (4): a shuffle while a hint flashes leaves the hint's end working and the next hint free.
+	// A shuffle while a hint flashes leaves the hint's end working and the next hint free.
 	[Fact]
 	public void HintThenShuffleThenALaterHintFlashes() {
 		Journey("Beginning", 0);

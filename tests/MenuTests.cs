@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The menus (jobs 1 to 4): first start, language, tabs and sound, journey boxes; through the scene
+/// The menus: first start, language, tabs and sound, journey boxes; through the scene
 /// and commands.
 /// </summary>
 public class MenuTests {
@@ -39,7 +39,7 @@ public class MenuTests {
 		}
 	}
 
-	// Job 1: the first start fills the defaults and shows the picker, tutorial and splash once; a
+	// The first start fills the defaults and shows the picker, tutorial and splash once; a
 	// later start skips them; deleteValues makes the next start a first one again.
 	[Fact]
 	public void FirstStartShowsItsPopUpsOnceAndDeleteValuesStartsOver() {
@@ -52,7 +52,7 @@ public class MenuTests {
 		Game.Do("wait 4", "call LanguageScript chooseLanguage 1");
 		Assert.False(Game.Active("SplashScreen"));
 		Assert.False(Game.Active("LanguagePopUp"));
-		// Issue 12 (5): the tutorial's box shows the first box's name.
+		// The tutorial's box shows the first box's name.
 		string guide4 = Game.Do("call PopUpsScript journeyInstructions", "call PopUpsScript journeyInstructions",
 			"call PopUpsScript journeyInstructions", "call PopUpsScript journeyInstructions", "texts");
 		Assert.Contains("JourneyGuide4/BeginningName: inicio", guide4);
@@ -73,7 +73,7 @@ public class MenuTests {
 		Assert.Equal("locked0", Sprite(Journey.mainBtnLevel[1]));
 	}
 
-	// Job 1, the rule under it: whatever a player changed, deleteValues brings every key back to
+	// The rule under the first start: whatever a player changed, deleteValues brings every key back to
 	// what a first start has (an absent key reads as 0). "aq" is the music setting's own key.
 	[Fact]
 	public void DeleteValuesLeavesEveryKeyAsAFirstStart() {
@@ -92,7 +92,7 @@ public class MenuTests {
 				key + ": " + first.GetValueOrDefault(key) + " at a first start, " + later.GetValueOrDefault(key) + " after deleteValues");
 	}
 
-	// Job 2: the picker and the settings flags switch the language; menu, level list and game
+	// The picker and the settings flags switch the language; menu, level list and game
 	// labels follow.
 	[Fact]
 	public void LanguageSwitchesMenuAndGameLabels() {
@@ -117,7 +117,7 @@ public class MenuTests {
 		Assert.Contains("Level1/bestTime: melhor tempo 00:00", list);
 	}
 
-	// Job 3: each tab shows its group and its highlighted button; the calendar opens and closes.
+	// Each tab shows its group and its highlighted button; the calendar opens and closes.
 	[Fact]
 	public void MenuTabsShowTheirGroups() {
 		Game.Launch();
@@ -145,14 +145,14 @@ public class MenuTests {
 		Game.Do("call JourneyMenuScript CloseCalendar");
 		Assert.False(Game.Active("CalendarPanel"));
 		Assert.Equal("journey", PlayerPrefs.GetString("kindGame"));
-		// Issue 12 (1): a new start opens the tab it was left on.
+		// A new start opens the tab it was left on.
 		Game.Do("call MainMenuScript instantFunction");
 		Relaunch();
 		for (int g = 0; g < groups.Length; g++)
 			Assert.Equal(g == 1, Game.Active(groups[g]));
 	}
 
-	// Job 3: the awards tab shows each award's share of its goal and a check once its
+	// The awards tab shows each award's share of its goal and a check once its
 	// certificate was shown.
 	[Fact]
 	public void AwardsShowPercentagesAndChecks() {
@@ -169,7 +169,7 @@ public class MenuTests {
 		Assert.Equal(new[] { 25 }, Enumerable.Range(0, 33).Where(i => buttons[i].transform.Find("Checked").gameObject.activeSelf));
 	}
 
-	// Job 3: soundFunction switches the sound and the menu music; the music setting stops it and
+	// soundFunction switches the sound and the menu music; the music setting stops it and
 	// is kept at quit for the next start.
 	[Fact]
 	public void SoundAndMusicSettings() {
@@ -191,7 +191,7 @@ public class MenuTests {
 		Assert.False(music.isPlaying);
 		Assert.True(Game.Active("MusicOnBtn"));
 		Assert.False(Game.Active("MusicOffBtn"));
-		// Issue 12 (3): still off after a level is played and quit.
+		// Still off after a level is played and quit.
 		Game.Do("call JourneyMenuScript OnClickLevels 0", "call MainMenuController Play 0", "wait 1", "call GamePlayController OnQuit", "wait 1",
 			"call MainMenuScript settingsFunction");
 		Assert.False(Game.Get<AudioSource>("MusicAudio").isPlaying);
@@ -203,12 +203,12 @@ public class MenuTests {
 		Game.Do("call MainMenuScript settingsFunction", "call SettingControllerScript OnSetMusic 0");
 		Assert.True(Game.Get<AudioSource>("MusicAudio").isPlaying);
 		Assert.True(Game.Active("MusicOffBtn"));
-		// Issue 16 (7): back from an instant round the menu plays its own music.
+		// Back from an instant round the menu plays its own music.
 		Game.Do("call MainMenuScript instantFunction", "call MainMenuController Play 0", "wait 1", "call GamePlayController OnQuit", "wait 1");
 		Assert.Equal("menuMusic", Game.Get<AudioSource>("MusicAudio").clip.name);
 	}
 
-	// Job 4: a locked box opens for its chalk price and counts as bought; without the chalk the
+	// A locked box opens for its chalk price and counts as bought; without the chalk the
 	// no-coins pop-up shows and nothing changes.
 	[Fact]
 	public void LockedBoxOpensForChalkOrShowsNoCoins() {
@@ -230,7 +230,7 @@ public class MenuTests {
 		Assert.False(Game.Active("NoCoinsPopUp"));
 	}
 
-	// Job 4: an open box lists its levels with their best times, modes and beakers; close and back.
+	// An open box lists its levels with their best times, modes and beakers; close and back.
 	[Fact]
 	public void OpenBoxListsItsLevels() {
 		Game.Launch();
@@ -238,7 +238,7 @@ public class MenuTests {
 		Game.Do("call JourneyMenuScript OnClickLevels 1");
 		Assert.True(Game.Active("JourneyLevels"));
 		Assert.Equal("Animals", PlayerPrefs.GetString("category"));
-		// Issue 12 (5): the first box's name is not the list's title.
+		// The first box's name is not the list's title.
 		Assert.DoesNotContain(": beginning", Game.Texts().Split('\n').Where(l => l.Contains("JourneyLevels/")));
 		GameObject[] levels = Journey.btnLevel;
 		Assert.Equal(10, levels.Count(b => b.activeSelf));
@@ -253,11 +253,11 @@ public class MenuTests {
 		Game.Do("call JourneyMenuScript ShowCalendar", "call JourneyMenuScript BackToCategories");
 		Assert.False(Game.Active("CalendarPanel"));
 		Assert.True(Game.Active("CategoryPanel"));
-		// Issue 12 (2): back from the calendar, a level is a journey level again.
+		// Back from the calendar, a level is a journey level again.
 		Assert.Equal("journey", PlayerPrefs.GetString("kindGame"));
 	}
 
-	// Job 4: each box's letter sprite follows its finished levels (bands of 10, 15 and 20 levels).
+	// Each box's letter sprite follows its finished levels (bands of 10, 15 and 20 levels).
 	[Fact]
 	public void LetterSpritesFollowFinishedLevels() {
 		Game.Launch();
@@ -267,7 +267,7 @@ public class MenuTests {
 		Assert.Equal(new[] { "W6", "O5", "R6", "D1", "dash5", "R2_6", "O2_1", "C4", "K0", "E5", "R3_6" }, Journey.mainBtnLevel.Select(b => Sprite(b, "letterImg")));
 	}
 
-	// Job 4: the boxes pulse one after another, one a second.
+	// The boxes pulse one after another, one a second.
 	[Fact]
 	public void BoxesPulse() {
 		Game.Launch();

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// A round from Play to its end (issue 5, jobs 5, 7, 8 and 9), through the scene and commands.
+/// A round from Play to its end, through the scene and commands.
 /// </summary>
 public class RoundTests {
 
@@ -26,7 +26,7 @@ public class RoundTests {
 		return Game.Text(GameObject.Find("Clock"));
 	}
 
-	// Issue 5 (2): no swipe counts while the exit pop-up (the back key's) is open.
+	// No swipe counts while the exit pop-up (the back key's) is open.
 	[Fact]
 	public void ExitPopUpBlocksTheBoard() {
 		Journey(0, 0);
@@ -37,7 +37,7 @@ public class RoundTests {
 		Assert.Equal(1, Game.Board.wordsFound);
 	}
 
-	// Job 5 and issue 5 (1): the level's settings, the words of the category's list in the language.
+	// The level's settings, the words of the category's list in the language.
 	[Fact]
 	public void PlaySetsTheLevelAndItsWords() {
 		Journey(0, 1, language: 1);
@@ -57,7 +57,7 @@ public class RoundTests {
 		Assert.All(Game.WordsLeft(), w => Assert.Contains(w, spanish));
 	}
 
-	// Issue 5 (9): a normal level found to its end writes its results and shows the pop-up.
+	// A normal level found to its end writes its results and shows the pop-up.
 	[Fact]
 	public void NormalLevelEndWritesResults() {
 		Journey(0, 0);
@@ -85,7 +85,7 @@ public class RoundTests {
 		Assert.Equal(10, Game.Int("totalChalk"));
 	}
 
-	// Issue 5 (3): every power-up needs 10 coins; without them nothing changes. Issue 11 (5): the
+	// Every power-up needs 10 coins; without them nothing changes. The
 	// clock stays stopped 10 s from the last stop bought.
 	[Fact]
 	public void PowerupRefusedWithoutCoins() {
@@ -102,8 +102,8 @@ public class RoundTests {
 		Assert.NotEqual("00:03", Clock());
 	}
 
-	// Job 7, issue 5 (6): blitz stops at 0; a revive for 20 coins adds 30 seconds. Issue 11 (1):
-	// the time kept is the limit and the revive's seconds less those left, as the clock showed them.
+	// Blitz stops at 0; a revive for 20 coins adds 30 seconds. The
+	// time kept is the limit and the revive's seconds less those left, as the clock showed them.
 	[Fact]
 	public void BlitzTimesOutAndPaidReviveAddsTime() {
 		Journey(0, 1);
@@ -128,7 +128,7 @@ public class RoundTests {
 		Assert.True(Game.Active("GameOverPopUp"));
 	}
 
-	// Job 7, issue 5 (5): the rush word's countdown starts again with each word found, and ends the round at 0.
+	// The rush word's countdown starts again with each word found, and ends the round at 0.
 	[Fact]
 	public void RushCountdownEndsTheRound() {
 		Journey(0, 3);
@@ -143,7 +143,7 @@ public class RoundTests {
 		Assert.Equal("0", Game.Text(GameObject.Find("RushTimer")));
 	}
 
-	// Job 7: shuffle re-mixes the board after a word; a missing-letter level shows its guide once a start.
+	// Shuffle re-mixes the board after a word; a missing-letter level shows its guide once a start.
 	[Fact]
 	public void ShuffleAndMissingLetters() {
 		Journey(0, 2);
@@ -161,7 +161,7 @@ public class RoundTests {
 		Assert.True(Game.Active("MissingGuide"));
 	}
 
-	// Issue 5 (8): a leaderboard word adds 10 seconds, a point and a new board; the time out ends the run.
+	// A leaderboard word adds 10 seconds, a point and a new board; the time out ends the run.
 	[Fact]
 	public void LeaderboardWordAddsTimeAndPoint() {
 		Game.Launch();
@@ -176,7 +176,7 @@ public class RoundTests {
 		Assert.False(Game.Active("GAME_PLAY"));
 	}
 
-	// Issue 5 (10): next plays the following level; quit reopens the level list.
+	// Next plays the following level; quit reopens the level list.
 	[Fact]
 	public void NextPlaysFollowingLevelAndQuitReopensList() {
 		Journey(0, 0);
@@ -191,7 +191,7 @@ public class RoundTests {
 		Assert.True(Game.Active("JourneyLevels"));
 	}
 
-	// Issue 5 (9): the category's last level unlocks its letter, with the Beginning pop-up.
+	// The category's last level unlocks its letter, with the Beginning pop-up.
 	[Fact]
 	public void LastLevelUnlocksTheLetter() {
 		Journey(0, 0);
@@ -215,7 +215,7 @@ public class RoundTests {
 		Assert.True(Game.Active("JourneyLevels"));
 	}
 
-	// Issue 11 (2): an instant round keeps its lowest time under its mode, size, words and
+	// An instant round keeps its lowest time under its mode, size, words and
 	// difficulty, and a slower replay shows it as the best time.
 	[Fact]
 	public void InstantBestTimeKeptOverASlowerReplay() {
@@ -233,7 +233,7 @@ public class RoundTests {
 		Assert.StartsWith("01:4", Game.Text(GameObject.Find("Time")));
 	}
 
-	// Job 9: a random instant round draws its options and is played to its end (the chosen
+	// A random instant round draws its options and is played to its end (the chosen
 	// options are ServiceTests'); its grid is the size it drew, not the one stored before.
 	[Fact]
 	public void RandomInstantRound() {

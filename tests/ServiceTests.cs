@@ -52,7 +52,7 @@ public class ServiceTests {
 		Game.FindAll();
 	}
 
-	// Issue 6: AdManagerScript, LoginScript, the splash, the instant options.
+	// AdManagerScript, LoginScript, the splash, the instant options.
 
 	[Fact]
 	public void FinishedCoinsVideoAdds20AndAFailedOneNothing() {
@@ -118,7 +118,7 @@ public class ServiceTests {
 		Assert.Equal("05:00", Label("Clock"));
 	}
 
-	// Job 10: the leaderboard run.
+	// The leaderboard run.
 
 	[Fact]
 	public void LeaderboardRunsOncePerTenMinutesAndReportsItsScore() {
@@ -141,7 +141,7 @@ public class ServiceTests {
 		Assert.True(Game.Active("GAME_PLAY"));
 		Game.Do("call MainMenuScript showLeaderboard");
 		Assert.Equal("ShowLeaderboardUI", Social.reported.Last());
-		// Issue 12 (1): closed during the countdown, the next start opens the calendar and the
+		// Closed during the countdown, the next start opens the calendar and the
 		// free run is not locked.
 		Game.Do("call GamePlayController OnQuit", "wait 1");
 		Game.Launch(fresh: false);
@@ -169,7 +169,7 @@ public class ServiceTests {
 		Assert.Equal(15, Game.Int("totalCoins"));
 	}
 
-	// Job 11: the shop.
+	// The shop.
 
 	[Fact]
 	public void CoinPacksPayOnlyWhenTheStorePays() {
@@ -184,7 +184,7 @@ public class ServiceTests {
 				Assert.Equal(total[pack], Game.Int("totalCoins"));
 			}
 			Assert.Equal("3250", Label("Coins"));
-			// Issue 12 (4, 5): after a level and quit, the menu still shows them and a pack pays.
+			// After a level and quit, the menu still shows them and a pack pays.
 			Game.Do("call JourneyMenuScript OnClickLevels 0", "call MainMenuController Play 0", "wait 1", "call GamePlayController OnQuit", "wait 1");
 			Assert.Equal("3250", Label("Coins"));
 			Game.Do("call Purchaser BuyConsumable 0");
@@ -194,7 +194,7 @@ public class ServiceTests {
 		}
 	}
 
-	// Job 12: the free revive.
+	// The free revive.
 
 	[Fact]
 	public void VideoRevivesATimedOutBlitzRound() {
@@ -208,7 +208,7 @@ public class ServiceTests {
 		Assert.Equal("00:20", Label("Clock"));
 	}
 
-	// Job 13: sharing and links.
+	// Sharing and links.
 
 	[Fact]
 	public void SharesScoreAwardAndLetterOnFacebookAndTwitter() {
@@ -236,7 +236,7 @@ public class ServiceTests {
 			opened.Split('\n').Where(l => l.StartsWith("OpenURL: ")).Select(l => l.Substring(9).Trim()));
 	}
 
-	// Job 14: the exit.
+	// The exit.
 
 	[Fact]
 	public void BackKeyAsksShowsTheAdOnceAndYesOrASecondBackQuits() {

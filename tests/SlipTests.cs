@@ -5,11 +5,11 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The slips of issue 8, one test each, through the scene where a job shows them.
+/// Slips in the rules, one test each, through the scene where a player meets them.
 /// </summary>
 public class SlipTests {
 
-	// Issue 8 (1): the calendar guide shows the first time a level list is closed after the game
+	// The calendar guide shows the first time a level list is closed after the game
 	// instructions, and only then.
 	[Fact]
 	public void CalendarGuideShowsOnce() {
@@ -26,7 +26,7 @@ public class SlipTests {
 		Assert.False(Game.Active("CalendarGuide"));
 	}
 
-	// Issue 8 (2): a used shuffle shows as Shuffle Discoverer's percentage and check, next to
+	// A used shuffle shows as Shuffle Discoverer's percentage and check, next to
 	// Stop Discoverer's, in the order of the award names.
 	[Fact]
 	public void PercentagesFollowShuffleThenStop() {
@@ -45,7 +45,7 @@ public class SlipTests {
 		Assert.False(buttons[27].transform.Find("Checked").gameObject.activeSelf);
 	}
 
-	// Issue 8 (3): a certificate's share buttons name its own award, whatever is still queued.
+	// A certificate's share buttons name its own award, whatever is still queued.
 	[Fact]
 	public void ShareNamesTheCertificatesAward() {
 		Game.Launch();
@@ -57,7 +57,7 @@ public class SlipTests {
 		Assert.Contains("award+Stop+Discoverer.", Game.Do("click TwitterImg"));
 	}
 
-	// Issue 8 (4): the Facebook texts: the letter apart from its word, "Do you have it?", the
+	// The Facebook texts: the letter apart from its word, "Do you have it?", the
 	// level counted from 1 as Twitter does.
 	[Fact]
 	public void FacebookTexts() {
@@ -70,7 +70,7 @@ public class SlipTests {
 		Assert.Contains("I have won the award Box Explorer I. Do you have it?", Game.Do("call FacebookScript ShareAward 17"));
 	}
 
-	// Issue 8 (5): a word list's trailing newline and blank lines give no empty word.
+	// A word list's trailing newline and blank lines give no empty word.
 	[Fact]
 	public void NoEmptyWordInTheDictionary() {
 		Game.Launch();
@@ -83,7 +83,7 @@ public class SlipTests {
 		Assert.Equal(new[] { "cat", "dog" }, Loader.dictionary);
 	}
 
-	// Issue 8 (6): every start cell that PositionFinder gives, in every direction, holds the whole
+	// Every start cell that PositionFinder gives, in every direction, holds the whole
 	// word on the grid, and every cell that could start the word is given.
 	[Fact]
 	public void EveryStartCellFitsTheGrid() {
@@ -106,7 +106,7 @@ public class SlipTests {
 				}
 	}
 
-	// Issue 8 (7): each box bought with chalk counts for Box Explorer; opening a bought box does not.
+	// Each box bought with chalk counts for Box Explorer; opening a bought box does not.
 	[Fact]
 	public void BoughtBoxCountsForBoxExplorer() {
 		Game.Launch();
