@@ -210,7 +210,7 @@ public class Board : MonoBehaviour {
 					startHint = true;
 					// The original color is saved so stopShake can put it back after the red
 					// flash.
-					getColor = (Color32)hitList[numSelect].GetComponent<SpriteRenderer>().color;
+					getColor = hitList[numSelect].GetComponent<SpriteRenderer>().color;
 					hitList [numSelect].GetComponent<SpriteRenderer> ().color = new Color32 (252, 100, 100, 255);
 					hitList [numSelect].GetComponent<Animator> ().Play ("HintAnim2");
 					StartCoroutine (stopShake ());
@@ -283,7 +283,7 @@ public class Board : MonoBehaviour {
 				// The world position given here is replaced by the localPosition below for every
 				// listed grid size; an unlisted "grid" string keeps the unoffset position and a
 				// zero step.
-				GameObject gem = Instantiate(gemPrefab, new Vector3(xPos, yPos, 0.0F), Quaternion.identity) as GameObject;
+				GameObject gem = Instantiate(gemPrefab, new Vector3(xPos, yPos, 0.0F), Quaternion.identity);
 
 				if (PlayerPrefs.GetString ("grid") == "6x6") {
 					// Example for 6x6: the cell at column 2, row 1 sits at x = 2 * .87 - .475 =

@@ -531,45 +531,45 @@ public class MainMenuScript : MonoBehaviour {
 		// Each percentage is 100 * progress / goal, with the multiply done first in integer
 		// arithmetic so the fraction isn't truncated to zero. Example: 37 of 250 gives 3700 / 250
 		// = 14%.
-		awardsButtons [0].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerDetective1")/100) + "%";
-		awardsButtons [1].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerDetective2")/250) + "%";
-		awardsButtons [2].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerDetective3")/1000) + "%";
-		awardsButtons [3].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerDetective4")/5000) + "%";
+		awardsButtons [0].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerDetective1")/100 + "%";
+		awardsButtons [1].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerDetective2")/250 + "%";
+		awardsButtons [2].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerDetective3")/1000 + "%";
+		awardsButtons [3].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerDetective4")/5000 + "%";
 		// The text is not clamped. Counters for goals of one, such as the powerup and speedy
 		// entries, can sit above their goal and show more than 100%.
-		awardsButtons [4].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerDetective5")/10000) + "%";
-		awardsButtons [5].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerMaster1")/50) + "%";
-		awardsButtons [6].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerMaster2")/125) + "%";
-		awardsButtons [7].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerMaster3")/500) + "%";
-		awardsButtons [8].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerMaster4")/2500) + "%";
-		awardsButtons [9].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerMaster5")/5000) + "%";
-		awardsButtons [10].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("LetterLover1")/1) + "%";
-		awardsButtons [11].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("LetterLover2")/5) + "%";
-		awardsButtons [12].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("LetterLover3")/10) + "%";
-		awardsButtons [13].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("SpeedyPencilInNormal")/1) + "%";
-		awardsButtons [14].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("SpeedyPencilInBlitz")/1) + "%";
-		awardsButtons [15].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("SpeedyPencilInShuffle")/1) + "%";
-		awardsButtons [16].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("SpeedyPencilInRush")/1) + "%";
-		awardsButtons [17].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("BoxExplorer1")/2) + "%";
-		awardsButtons [18].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("BoxExplorer2")/5) + "%";
-		awardsButtons [19].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("BoxExplorer3")/10) + "%";
+		awardsButtons [4].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerDetective5")/10000 + "%";
+		awardsButtons [5].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerMaster1")/50 + "%";
+		awardsButtons [6].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerMaster2")/125 + "%";
+		awardsButtons [7].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerMaster3")/500 + "%";
+		awardsButtons [8].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerMaster4")/2500 + "%";
+		awardsButtons [9].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerMaster5")/5000 + "%";
+		awardsButtons [10].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("LetterLover1")/1 + "%";
+		awardsButtons [11].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("LetterLover2")/5 + "%";
+		awardsButtons [12].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("LetterLover3")/10 + "%";
+		awardsButtons [13].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("SpeedyPencilInNormal")/1 + "%";
+		awardsButtons [14].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("SpeedyPencilInBlitz")/1 + "%";
+		awardsButtons [15].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("SpeedyPencilInShuffle")/1 + "%";
+		awardsButtons [16].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("SpeedyPencilInRush")/1 + "%";
+		awardsButtons [17].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("BoxExplorer1")/2 + "%";
+		awardsButtons [18].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("BoxExplorer2")/5 + "%";
+		awardsButtons [19].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("BoxExplorer3")/10 + "%";
 		// NonStop goals are seconds: 3600 is one hour, 28800 eight hours, 86400 one day, 259200
 		// three days. Example: 5400 seconds on NonStop1 gives 540000 / 3600 = 150%.
-		awardsButtons [20].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("NonStop1")/3600) + "%";
-		awardsButtons [21].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("NonStop2")/28800) + "%";
-		awardsButtons [22].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("NonStop3")/86400) + "%";
-		awardsButtons [23].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("NonStop4")/259200) + "%";
+		awardsButtons [20].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("NonStop1")/3600 + "%";
+		awardsButtons [21].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("NonStop2")/28800 + "%";
+		awardsButtons [22].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("NonStop3")/86400 + "%";
+		awardsButtons [23].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("NonStop4")/259200 + "%";
 		// 100 * progress stays under the int limit only while progress is below about 21.4
 		// million. Every counter here stays far below that in practice.
-		awardsButtons [24].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("NonStop5")/603800) + "%";
-		awardsButtons [25].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("HintDiscoverer")/1) + "%";
-		awardsButtons [26].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("ShuffleDiscoverer")/1) + "%";
-		awardsButtons [27].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("StopDiscoverer")/1) + "%";
-		awardsButtons [28].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper1")/5) + "%";
-		awardsButtons [29].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper2")/25) + "%";
-		awardsButtons [30].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper3")/100) + "%";
-		awardsButtons [31].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper4")/250) + "%";
-		awardsButtons [32].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = (int)(100*PlayerPrefs.GetInt ("WordRockerHelper5")/500) + "%";
+		awardsButtons [24].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("NonStop5")/603800 + "%";
+		awardsButtons [25].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("HintDiscoverer")/1 + "%";
+		awardsButtons [26].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("ShuffleDiscoverer")/1 + "%";
+		awardsButtons [27].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("StopDiscoverer")/1 + "%";
+		awardsButtons [28].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerHelper1")/5 + "%";
+		awardsButtons [29].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerHelper2")/25 + "%";
+		awardsButtons [30].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerHelper3")/100 + "%";
+		awardsButtons [31].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerHelper4")/250 + "%";
+		awardsButtons [32].transform.FindChild ("Percent").gameObject.GetComponent<Text> ().text = 100*PlayerPrefs.GetInt ("WordRockerHelper5")/500 + "%";
 
 		// A badge shows only when its "-Recognized" key is exactly 2. The award functions below
 		// only ever set 1, so some other code must move a key from 1 to 2 before the check mark
@@ -1228,7 +1228,7 @@ public class MainMenuScript : MonoBehaviour {
 			// on screen.
 			Destroy (addedSeconds);
 
-			addedSeconds = Instantiate (addedSecondsLeaderboard) as GameObject;
+			addedSeconds = Instantiate (addedSecondsLeaderboard);
 			// Passing false keeps the prefab's local layout instead of its world position under
 			// the canvas.
 			addedSeconds.transform.SetParent (canvas.transform, false);
@@ -1237,7 +1237,7 @@ public class MainMenuScript : MonoBehaviour {
 
 			print ("it went here sa addedTimer");
 		} else {
-			addedSeconds = Instantiate (addedSecondsLeaderboard) as GameObject;
+			addedSeconds = Instantiate (addedSecondsLeaderboard);
 			addedSeconds.transform.SetParent (canvas.transform, false);
 
 			addedSeconds.GetComponent<Text> ().text = "+" + time;

@@ -256,7 +256,7 @@ public class PopUpScript : MonoBehaviour
             if (PlayerPrefs.GetInt("SpeedyPencilInNormal-Recognized") == 1 && !certificateShown)
             {
                 PlayerPrefs.SetInt("SpeedyPencilInNormal-Recognized", 2);
-                GameObject newCertificate = Instantiate(certificatePopUp, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+                GameObject newCertificate = Instantiate(certificatePopUp, new Vector3(0, 0, 0), Quaternion.identity);
                 newCertificate.transform.FindChild("KindCert").GetComponent<Image>().sprite = certificates[13];
                 newCertificate.transform.SetParent(canvas.transform, false);
                 // Adding listener to the close button
