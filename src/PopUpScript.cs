@@ -26,12 +26,17 @@ public class PopUpScript : MonoBehaviour
     public GameObject exitYesBtn;
     public GameObject exitNoBtn;
     public GameObject leaderboardStartPopup;
+    public GameObject calendarGuide;
+    public GameObject missingGuide;
+    // The current step in the journey, instant and game tutorial sequences.
+    int journeyStep;
+    int instantStep;
+    int gameStep;
     /// <summary>
-    /// count, count2 and count3 are the current step in the journey, instant and game tutorial
-    /// sequences. certificateShown stops showCertificates from opening a second certificate while
-    /// one is still on screen.
+    /// Stops showCertificates from opening a second certificate while one is still on screen.
     /// </summary>
-    public GameObject calendarGuide; public GameObject missingGuide; int count; int count2; int count3; bool certificateShown = false; public LoginScript achievementsSend;
+    bool certificateShown = false;
+    public LoginScript achievementsSend;
     public void HideNoCoinsForLevelPopUp()
     {
         NoCoinsForLevelPopUp.SetActive(false);
@@ -54,11 +59,11 @@ public class PopUpScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("firstEnteredGame") == 0)
         {
-            count = 0;
+            journeyStep = 0;
             // Stored before showing the panel, so the tutorial opens only on the first Start, even
             // if this run is cut short.
             PlayerPrefs.SetInt("firstEnteredGame", 1);
-            instructionsJourney[count].SetActive(true);
+            instructionsJourney[journeyStep].SetActive(true);
             FindObjectOfType<AdManagerScript>().showBanner();
         }
     }
@@ -528,63 +533,63 @@ public class PopUpScript : MonoBehaviour
         {
             GameObject.Find("MainMenuScript").GetComponent<MainMenuScript>().playClick();
         }
-        count++;
-        instructionsJourney[count - 1].SetActive(false);
-        instructionsJourney[count].SetActive(true);
+        journeyStep++;
+        instructionsJourney[journeyStep - 1].SetActive(false);
+        instructionsJourney[journeyStep].SetActive(true);
     }
     /// <summary>
-    /// Three-state sequence on count2: 0 opens panel 0; 1 swaps panel 0 for panel 1; 2 or more
-    /// hides panel 1. count2 never resets, so after the sequence ends every call only hides panel
+    /// Three-state sequence on instantStep: 0 opens panel 0; 1 swaps panel 0 for panel 1; 2 or more
+    /// hides panel 1. instantStep never resets, so after the sequence ends every call only hides panel
     /// 1. instructionsInstant needs at least 2 entries.
     /// </summary>
     public void instantInstructions()
     {
-        if (count2 == 0)
+        if (instantStep == 0)
         {
-            instructionsInstant[count2].SetActive(true);
-            count2++;
+            instructionsInstant[instantStep].SetActive(true);
+            instantStep++;
         }
         else
         {
-            if (count2 == 1)
+            if (instantStep == 1)
             {
                 GameObject.Find("MainMenuScript").GetComponent<MainMenuScript>().playClick();
-                instructionsInstant[count2 - 1].SetActive(false);
-                instructionsInstant[count2].SetActive(true);
-                count2++;
+                instructionsInstant[instantStep - 1].SetActive(false);
+                instructionsInstant[instantStep].SetActive(true);
+                instantStep++;
             }
             else
             {
                 GameObject.Find("MainMenuScript").GetComponent<MainMenuScript>().playClick();
-                instructionsInstant[count2 - 1].SetActive(false);
+                instructionsInstant[instantStep - 1].SetActive(false);
             }
         }
     }
     /// <summary>
-    /// Steps through instructionsGame. count3 0 opens panel 0, 1–2 swap to panels 1 and 2, and 3 or
+    /// Steps through instructionsGame. gameStep 0 opens panel 0, 1–2 swap to panels 1 and 2, and 3 or
     /// more hides panel 2 and opens the normal-mode help. The array needs at least 3 entries.
-    /// count3 never resets, so later calls repeat that final step.
+    /// gameStep never resets, so later calls repeat that final step.
     /// </summary>
     public void gameInstructions()
     {
-        if (count3 == 0)
+        if (gameStep == 0)
         {
-            instructionsGame[count3].SetActive(true);
-            count3++;
+            instructionsGame[gameStep].SetActive(true);
+            gameStep++;
         }
         else
         {
-            if ((count3 >= 1) && (count3 <= 2))
+            if ((gameStep >= 1) && (gameStep <= 2))
             {
                 GameObject.Find("MainMenuScript").GetComponent<MainMenuScript>().playClick();
-                instructionsGame[count3 - 1].SetActive(false);
-                instructionsGame[count3].SetActive(true);
-                count3++;
+                instructionsGame[gameStep - 1].SetActive(false);
+                instructionsGame[gameStep].SetActive(true);
+                gameStep++;
             }
             else
             {
                 GameObject.Find("MainMenuScript").GetComponent<MainMenuScript>().playClick();
-                instructionsGame[count3 - 1].SetActive(false);
+                instructionsGame[gameStep - 1].SetActive(false);
                 showNormalModePopUp();
 
             }
