@@ -273,13 +273,9 @@ public class Board : MonoBehaviour {
 		hitList.Clear();
 		gems.Clear ();
 		
-		int countNum = 0;
 		// loop  for rows and columns of the board
 		for(int row = 0; row < GridRow; row++) {
 			for(int col = 0; col < GridCol; col++) {
-				// countNum only counts the cells and is not read afterwards.
-				countNum+=1;
-				
 				// The world position given here is replaced by the localPosition below for every
 				// listed grid size; an unlisted "grid" string keeps the unoffset position and a
 				// zero step.

@@ -139,13 +139,10 @@ public class Loader : MonoBehaviour {
 	/// </summary>
 	public void LoadDictionary()
 	{
-		int howMany = 0;
 		// Splits on '\n' only; with "\r\n" line endings the '\r' stays in each piece until Trim
 		// removes it. A trailing newline yields one last empty string, which is skipped.
 		foreach (string word in words.Split("\n"[0]))
 		{
-			// Counted but never read.
-			howMany++;
 			// Lower-casing again is redundant after words was lowered, but keeps the stored form
 			// stable if words is set elsewhere.
 			if (word.Trim () != string.Empty)

@@ -442,15 +442,11 @@ public class MainMenuScript : MonoBehaviour {
 	public void OnEmailUs()
 	{
 		playClick();
-		string email = emailString;
-		// This subject is replaced two lines down. Spaces must end up as %20 because mail clients
-		// show '+' literally.
-		string subject = MyEscapeURL("Feedback for "+titleApp);
+		// Spaces must end up as %20 because mail clients show '+' literally.
+		string subject = MyEscapeURL("Feedback for " + titleApp + " Gplay");
 		string body = MyEscapeURL("Your Message:");
 
-		subject = MyEscapeURL("Feedback for " + titleApp + " Gplay");
-
-		Application.OpenURL("mailto:" + email + "?subject=" + subject + "&body=" + body);
+		Application.OpenURL("mailto:" + emailString + "?subject=" + subject + "&body=" + body);
 	}
 
 	public void OnUpdateTotalCoins(int numCoinsToAdd) {

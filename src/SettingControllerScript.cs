@@ -15,8 +15,7 @@ public class SettingControllerScript : MonoBehaviour {
 		musiOn.SetActive(false);
 		
 		if(PlayerPrefs.HasKey("aq")){
-			int audioState = PlayerPrefs.GetInt("aq");
-			if (audioState == 1)
+			if (PlayerPrefs.GetInt("aq") == 1)
 			{
 				musicAudio.Play();
 				this.audioState = 0;

@@ -109,8 +109,7 @@ public class Timer : MonoBehaviour {
 	public int GetRawCurrentTime(){
 		CancelInvoke("ShowTime");
 		
-		int time = int.Parse(min) * 60 + int.Parse(sec);
-		return time;
+		return int.Parse(min) * 60 + int.Parse(sec);
 	}
 	
 	public void StopTime(){
